@@ -1,0 +1,9 @@
+using System.Collections;
+
+namespace JSeoHelper.WinForm
+{
+    //增加行
+    public delegate void DelegateGoogleRecordAddRow(Hashtable ht);
+    //停止刷新
+    public delegate void DelegateGoogleRecordStopThread();
+}
