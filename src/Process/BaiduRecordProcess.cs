@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections;
 using System.Text.RegularExpressions;
 using JSeoHelper.Utils;
-using JSeoHelper.Common;
 using JSeoHelper.WinForm;
 
 namespace JSeoHelper.Process

@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds the solution and runs all tests under Mono in xvfb-run.
+# Prints the runner's totals and a line "N passed, N failed".
+set -e
+cd "$(dirname "$0")"
+need=""
+for p in mono-devel xvfb xauth libmono-sqlite4.0-cil; do
+    dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+done
+if [ -n "$need" ]; then
+    apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need
+fi
+dotnet build JSeoHelper.sln -nologo -v q
+export MONO_IOMAP=all
+out=$(mktemp)
+set +e
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/JSeoHelper.Tests/bin/Debug/net48/JSeoHelper.Tests.dll -noappdomain 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+set -e
+line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out" | tail -1)
+rm -f "$out"
+[ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
+total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ] && [ "$total" -gt 0 ]
