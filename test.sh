@@ -11,7 +11,13 @@ if [ -n "$need" ]; then
     apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
 dotnet build JSeoHelper.sln -nologo -v q
-export MONO_IOMAP=all
+port=${WEB_STANDIN_PORT:-18080}
+web_log=$(mktemp)
+mono stubs/WebStandIn/bin/Debug/net48/WebStandIn.exe "$port" >"$web_log" 2>&1 &
+web=$!
+trap 'kill $web 2>/dev/null; rm -f "$web_log"' EXIT
+for i in $(seq 50); do grep -q listening "$web_log" && break; sleep 0.2; done
+export http_proxy=http://127.0.0.1:$port no_proxy=localhost,127.0.0.1 MONO_IOMAP=all
 out=$(mktemp)
 set +e
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
