@@ -11,6 +11,8 @@ if [ -n "$need" ]; then
     apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
 dotnet build JSeoHelper.sln -nologo -v q
+# Registers the Excel stand-in as installed, where ExcelUtil.ExistsRegedit looks (Mono's registry).
+csharp -e 'Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Excel.Application").Close();'
 port=${WEB_STANDIN_PORT:-18080}
 web_log=$(mktemp)
 mono stubs/WebStandIn/bin/Debug/net48/WebStandIn.exe "$port" >"$web_log" 2>&1 &
