@@ -24,7 +24,7 @@ namespace JSeoHelper.SoftManager
         /// <param name="path">文件路径</param>
         public string ReadText(string path)
         {
-            if (!File.Exists(path))
+            if (!GeneralUtil.FileIsExist(path))
             {
                 return "";
             }

@@ -261,11 +261,11 @@ namespace JSeoHelper.Utils
 
         #region 文件与网页
         /// <summary>
-        /// 文件是否存在
+        /// 文件是否存在（路径中的 \ 按本机的分隔符看待，Mono 的 File.Exists 不认它）
         /// </summary>
         public static bool FileIsExist(string path)
         {
-            return File.Exists(path);
+            return File.Exists(path.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         /// <summary>
