@@ -22,8 +22,9 @@ for i in $(seq 50); do grep -q listening "$web_log" && break; sleep 0.2; done
 export http_proxy=http://127.0.0.1:$port no_proxy=localhost,127.0.0.1 MONO_IOMAP=all
 out=$(mktemp)
 set +e
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-    tests/JSeoHelper.Tests/bin/Debug/net48/JSeoHelper.Tests.dll -noappdomain 2>&1 | tee "$out"
+# The tests run in their output folder, which holds Config/ as the program's output folder does.
+(cd tests/JSeoHelper.Tests/bin/Debug/net48 && xvfb-run -a -s "-screen 0 1280x800x24" \
+    mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe JSeoHelper.Tests.dll -noappdomain) 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out" | tail -1)

@@ -23,7 +23,7 @@ namespace JSeoHelper.Tests
             Directory.CreateDirectory(Path.Combine(dir, "Config"));
             foreach (string name in new[] { "JData.mdb", "Configuration.xml" })
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name), Path.Combine(dir, "Config", name));
+                File.Copy(Path.Combine(oldDir, "Config", name), Path.Combine(dir, "Config", name));
             }
             Environment.CurrentDirectory = dir;
         }
