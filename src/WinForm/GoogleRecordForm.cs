@@ -388,9 +388,9 @@ namespace JSeoHelper.WinForm
     			if(pageNo.Equals("")) {
     				pageNo = "0";
     			} else {
-    				// Appends a digit instead of adding a number: page "3" is sent as the string
-    				// "30" and page "12" as "120". Only the first search sends "0".
-    				pageNo += "0";
+    				// The page number becomes a result offset at 20 results per page (num=20):
+    				// page 1 gives 0, page 3 gives 40. Only the first search sends "0" directly.
+    				pageNo = Convert.ToString((Convert.ToInt32(pageNo) - 1) * 20);
     			}
     			
     			btnGoogleRecordSearch.Enabled = false;

@@ -14,6 +14,24 @@ namespace JSeoHelper.Tests
     /// </summary>
     internal static class FormDriver
     {
+        private static JSeoHelperWin mainWindow;
+
+        /// <summary>
+        /// The program's main window, made once as SplashScreen makes it: its constructor reads the
+        /// config files in Config/ beside the tests.
+        /// </summary>
+        public static JSeoHelperWin MainWindow
+        {
+            get
+            {
+                if (mainWindow == null)
+                {
+                    mainWindow = new JSeoHelperWin();
+                }
+                return mainWindow;
+            }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
