@@ -903,7 +903,7 @@ namespace JSeoHelper
         private void timerAd_Tick(object sender, EventArgs e)
         {
             //循环广告
-            if (currentAdIndex == floatAdList.Count)
+            if (currentAdIndex >= floatAdList.Count)
             {
                 currentAdIndex = 0;
             }

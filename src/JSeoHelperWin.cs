@@ -219,7 +219,7 @@ namespace JSeoHelper
         {
             // The index wraps when it reaches Count. With 3 ads the sequence is 0 at startup, then
             // 1, 2, 0, 1 and so on, one step every 6000 ms.
-            if (currentAdIndex == adList.Count)
+            if (currentAdIndex >= adList.Count)
             {
                 currentAdIndex = 0;
             }

@@ -42,7 +42,7 @@ namespace JSeoHelper.Process
                 }
             }
 
-            if (!softCurrentVersion.Equals(arr1[0]))
+            if (!siteData.Equals("") && !softCurrentVersion.Equals(arr1[0]))
             {
                 jSeo.Invoke(jSeo.m_DelegateShowSoftUpdate,null);
             }
