@@ -15,20 +15,22 @@ namespace JSeoHelper.WinForm
 		private JSeoHelperWin jSeo;
 		private System.Threading.Thread metaThread;
 		private MetaProcess mp;
-		private string url;
+		private string moduleName;
+		protected string emptyMessage = "请输入您要检测的网址";
+		protected string url;
 
 		public DelegateShowMETAResult m_DelegateShowMETAResult;
 		public DelegateStopMETAThread m_DelegateStopMETAThread;
 		private System.Windows.Forms.Panel panel1;
 		private DevComponents.DotNetBar.Controls.GroupPanel groupPanel12;
-		private System.Windows.Forms.Label label1;
+		protected System.Windows.Forms.Label label1;
 		private System.Windows.Forms.PictureBox pictureBox1;
-		private DevComponents.DotNetBar.ButtonX btnSearch;
+		protected DevComponents.DotNetBar.ButtonX btnSearch;
 		private System.Windows.Forms.ComboBox txtUrl;
 		private System.Windows.Forms.Label label31;
 		private System.Windows.Forms.Panel panel3;
 		private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
-		private System.Windows.Forms.TextBox txtResult;
+		protected System.Windows.Forms.TextBox txtResult;
 		private DevComponents.DotNetBar.Controls.GroupPanel loadPanel;
 		private System.Windows.Forms.Label label41;
 		private System.Windows.Forms.PictureBox pictureBox31;
@@ -37,19 +39,26 @@ namespace JSeoHelper.WinForm
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		public MetaForm(JSeoHelperWin jSeo)
+		public MetaForm(JSeoHelperWin jSeo) : this(jSeo, "Meta")
+		{
+			m_DelegateShowMETAResult = new DelegateShowMETAResult(this.ShowMETAResult);
+			m_DelegateStopMETAThread = new DelegateStopMETAThread(this.StopMETAThread);
+		}
+
+		/// <summary>
+		/// moduleName 为输入历史（t_record）的模块名；模拟蜘蛛抓取窗体与本窗体只差查询的Process和结果框。
+		/// </summary>
+		protected MetaForm(JSeoHelperWin jSeo, string moduleName)
 		{
 			this.jSeo = jSeo;
+			this.moduleName = moduleName;
 
 			//
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
 
-			m_DelegateShowMETAResult = new DelegateShowMETAResult(this.ShowMETAResult);
-			m_DelegateStopMETAThread = new DelegateStopMETAThread(this.StopMETAThread);
-
-			GeneralUtil.LoadRecord("Meta", this.txtUrl);
+			GeneralUtil.LoadRecord(moduleName, this.txtUrl);
 		}
 
 		private void MetaForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -73,13 +82,13 @@ namespace JSeoHelper.WinForm
 		{
 			if(this.txtUrl.Text.Trim().Equals(""))
 			{
-				GeneralUtil.ShowInformationMessage(this, "信息提示", "请输入您要检测的网址");
+				GeneralUtil.ShowInformationMessage(this, "信息提示", this.emptyMessage);
 				this.txtUrl.Focus();
 			}
 			else
 			{
-				GeneralUtil.AddRecord("Meta", this.txtUrl);
-				// MetaProcess fetches the address as given, so it is not reduced to a domain.
+				GeneralUtil.AddRecord(this.moduleName, this.txtUrl);
+				// The Process fetches the address as given, so it is not reduced to a domain.
 				this.url = this.txtUrl.Text.Trim();
 				this.btnSearch.Enabled = false;
 				this.loadPanel.Visible = true;
@@ -89,7 +98,7 @@ namespace JSeoHelper.WinForm
 			}
 		}
 
-		private void MetaThreadStart()
+		protected virtual void MetaThreadStart()
 		{
 			mp = new MetaProcess(this, this.url);
 			mp.Run();
@@ -98,7 +107,7 @@ namespace JSeoHelper.WinForm
 		/// <summary>
 		/// 显示TDK
 		/// </summary>
-		private void ShowMETAResult(string text)
+		protected void ShowMETAResult(string text)
 		{
 			this.txtResult.Text = text;
 		}
@@ -106,7 +115,7 @@ namespace JSeoHelper.WinForm
 		/// <summary>
 		/// 停止线程，恢复查询按钮
 		/// </summary>
-		private void StopMETAThread()
+		protected void StopMETAThread()
 		{
 			this.StopThread();
 			this.btnSearch.Enabled = true;

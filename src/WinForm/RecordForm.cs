@@ -16,15 +16,16 @@ namespace JSeoHelper.WinForm
 		private JSeoHelperWin jSeo;
 		private System.Threading.Thread recordThread;
 		private RecordProcess rp;
-		private string url;
+		private string moduleName;
+		protected string url;
 
 		public DelegateShowRecordResult m_DelegateShowRecordResult;
 		public DelegateStopRecordThread m_DelegateStopRecordThread;
 		private System.Windows.Forms.Panel panel1;
 		private DevComponents.DotNetBar.Controls.GroupPanel groupPanel12;
-		private System.Windows.Forms.Label label1;
+		protected System.Windows.Forms.Label label1;
 		private System.Windows.Forms.PictureBox pictureBox1;
-		private DevComponents.DotNetBar.ButtonX btnSearch;
+		protected DevComponents.DotNetBar.ButtonX btnSearch;
 		private System.Windows.Forms.ComboBox txtDomain;
 		private System.Windows.Forms.Label label31;
 		private System.Windows.Forms.Panel panel3;
@@ -49,19 +50,26 @@ namespace JSeoHelper.WinForm
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		public RecordForm(JSeoHelperWin jSeo)
+		public RecordForm(JSeoHelperWin jSeo) : this(jSeo, "Record")
+		{
+			m_DelegateShowRecordResult = new DelegateShowRecordResult(this.ShowRecordResult);
+			m_DelegateStopRecordThread = new DelegateStopRecordThread(this.RecordStopThread);
+		}
+
+		/// <summary>
+		/// moduleName 为输入历史（t_record）的模块名；反向链接检测窗体与本窗体只差查询的Process。
+		/// </summary>
+		protected RecordForm(JSeoHelperWin jSeo, string moduleName)
 		{
 			this.jSeo = jSeo;
+			this.moduleName = moduleName;
 
 			//
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
 
-			m_DelegateShowRecordResult = new DelegateShowRecordResult(this.ShowRecordResult);
-			m_DelegateStopRecordThread = new DelegateStopRecordThread(this.RecordStopThread);
-
-			GeneralUtil.LoadRecord("Record", this.txtDomain);
+			GeneralUtil.LoadRecord(moduleName, this.txtDomain);
 		}
 
 		private void RecordForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -75,10 +83,7 @@ namespace JSeoHelper.WinForm
 		/// </summary>
 		private void StopThread()
 		{
-			if(null != this.rp)
-			{
-				this.rp.Stop();
-			}
+			this.StopProcess();
 			if(null != this.recordThread)
 			{
 				if(this.recordThread.IsAlive)
@@ -97,7 +102,7 @@ namespace JSeoHelper.WinForm
 			}
 			else
 			{
-				GeneralUtil.AddRecord("Record", this.txtDomain);
+				GeneralUtil.AddRecord(this.moduleName, this.txtDomain);
 				this.url = GeneralUtil.FilterDomain(this.txtDomain.Text.Trim(), false);
 				this.btnSearch.Enabled = false;
 				this.loadPanel.Visible = true;
@@ -112,16 +117,24 @@ namespace JSeoHelper.WinForm
 			}
 		}
 
-		private void RecordThreadStart()
+		protected virtual void RecordThreadStart()
 		{
 			rp = new RecordProcess(this, this.url);
 			rp.Run();
 		}
 
+		protected virtual void StopProcess()
+		{
+			if(null != this.rp)
+			{
+				this.rp.Stop();
+			}
+		}
+
 		/// <summary>
 		/// 显示某个搜索引擎的结果（index 为 1~6）
 		/// </summary>
-		private void ShowRecordResult(string text, int index)
+		protected void ShowRecordResult(string text, int index)
 		{
 			if(index == 1) this.labResult1.Text = text;
 			if(index == 2) this.labResult2.Text = text;
@@ -134,7 +147,7 @@ namespace JSeoHelper.WinForm
 		/// <summary>
 		/// 停止线程，恢复按钮
 		/// </summary>
-		private void RecordStopThread()
+		protected void RecordStopThread()
 		{
 			this.StopThread();
 			this.btnSearch.Enabled = true;
