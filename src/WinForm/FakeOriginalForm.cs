@@ -680,7 +680,7 @@ namespace JSeoHelper.WinForm
 			this.txtDatabaseTable.Name = "txtDatabaseTable";
 			this.txtDatabaseTable.Size = new System.Drawing.Size(149, 20);
 			this.txtDatabaseTable.TabIndex = 4;
-			this.txtDatabaseTable.TextChanged += new System.EventHandler(this.txtDatabaseTable_TextChanged);
+			this.txtDatabaseTable.SelectedIndexChanged += new System.EventHandler(this.txtDatabaseTable_TextChanged);
 			// 
 			// txtDatabasePath
 			// 
@@ -976,7 +976,7 @@ namespace JSeoHelper.WinForm
 					this.txtDatabaseTable.Items.Add(table);
 				}
 
-				// Setting SelectedIndex raises TextChanged, which loads that table's columns.
+				// Setting SelectedIndex raises SelectedIndexChanged, which loads that table's columns.
 				this.txtDatabaseTable.SelectedIndex = 0;
 			}
 		}
