@@ -132,12 +132,12 @@ namespace JSeoHelper.WinForm
 				this.pageNo = this.txtPageNo.Text;
 				if(this.pageNo.Equals(""))
 				{
-					this.pageNo = "1";
+					this.pageNo = "0";
 				}
 				else
 				{
 					// The page number becomes a result offset at 20 results per page: page 1 gives
-					// 0, page 3 gives 40. The empty case passes "1" rather than an offset.
+					// 0, page 3 gives 40.
 					this.pageNo = Convert.ToString((Convert.ToInt32(this.pageNo) - 1) * 20);
 				}
 				this.btnBaiduRecordSearch.Enabled = false;
@@ -301,7 +301,7 @@ namespace JSeoHelper.WinForm
 				this.pageNo = this.txtPageNo.Text;
 				if(this.pageNo.Equals(""))
 				{
-					this.pageNo = "1";
+					this.pageNo = "0";
 				}
 				else
 				{
