@@ -167,11 +167,13 @@ namespace JSeoHelper
         //移动窗体
         private void MoveForm()
         {
-            ReleaseCapture();
+            this.Capture = false;
             // SC_MOVE + HTCAPTION is 0xF012. The window enters the system move loop as if its
-            // caption were dragged, which lets this borderless form be moved. ReleaseCapture comes
-            // first so the control under the mouse does not keep the mouse capture.
-            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+            // caption were dragged, which lets this borderless form be moved. The capture is
+            // released first so the control under the mouse does not keep the mouse capture.
+            // Both go through Windows Forms rather than user32.dll, which Mono lacks.
+            Message m = Message.Create(this.Handle, WM_SYSCOMMAND, (IntPtr)(SC_MOVE + HTCAPTION), IntPtr.Zero);
+            this.WndProc(ref m);
         }
 
         /// <summary>

@@ -78,11 +78,11 @@ namespace JSeoHelper.Tests
         public void RecordOperate_KeepsADomainHistoryWithoutDuplicates()
         {
             RecordOperate ro = new RecordOperate();
-            Assert.Equal("0", ro.AddRecord(new Hashtable { { "ModuleName", "GoogleRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
-            Assert.Equal("1", ro.AddRecord(new Hashtable { { "ModuleName", "GoogleRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
-            Assert.Equal("0", ro.AddRecord(new Hashtable { { "ModuleName", "BaiduRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
-            Assert.Equal("2", ro.AddRecord(new Hashtable { { "ModuleName", "GoogleRecord" } })["FlagCode"]);
-            Assert.Equal(new ArrayList { "a.example" }, ro.LoadRecord("GoogleRecord"));
+            Assert.Equal("0", ro.AddRecord(new Hashtable { { "ModuleName", "TestRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
+            Assert.Equal("1", ro.AddRecord(new Hashtable { { "ModuleName", "TestRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
+            Assert.Equal("0", ro.AddRecord(new Hashtable { { "ModuleName", "OtherTestRecord" }, { "RecordText", "a.example" } })["FlagCode"]);
+            Assert.Equal("2", ro.AddRecord(new Hashtable { { "ModuleName", "TestRecord" } })["FlagCode"]);
+            Assert.Equal(new ArrayList { "a.example" }, ro.LoadRecord("TestRecord"));
             Assert.Empty(ro.LoadRecord("Other"));
         }
 
