@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -60,6 +61,36 @@ namespace JSeoHelper.Tests
             }
             ((IButtonControl)Find<Control>(form, button)).PerformClick();
             return WaitUntil(done, timeoutMs);
+        }
+    
+        /// <summary>
+        /// Clicks the named button and answers the message box it shows with OK, as a person would;
+        /// returns the message, or "" when none showed. Mono's message box keeps it in msgbox_text.
+        /// </summary>
+        public static string ClickForMessage(Form form, string button)
+        {
+            string message = "";
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal)
+                    {
+                        message = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                        open.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            if (!form.Visible)
+            {
+                form.Show();
+            }
+            ((IButtonControl)Find<Control>(form, button)).PerformClick();
+            timer.Dispose();
+            return message;
         }
     }
 }

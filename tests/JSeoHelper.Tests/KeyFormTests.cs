@@ -45,5 +45,29 @@ namespace JSeoHelper.Tests
                 File.WriteAllText("Config/Configuration.xml", config);
             }
         }
+    
+        [Theory]
+        [InlineData(" ", "茶", true, "请输入您要查询的网址")]
+        [InlineData("www.chayuan.example", " ", true, "请输入您要查询的关键字")]
+        [InlineData("www.chayuan.example", "茶", false, "请至少选择一个搜索引擎")]
+        public void RefusesASearchWithoutItsInputs(string url, string key, bool engines, string message)
+        {
+            KeyForm form = new KeyForm(FormDriver.MainWindow);
+            try
+            {
+                FormDriver.Find<ComboBox>(form, "txtKeyUrl").Text = url;
+                FormDriver.Find<TextBox>(form, "txtKeyKey").Text = key;
+                foreach (string engine in new[] { "Google", "Baidu", "Yahoo", "Live", "Sogou", "Youdao", "GoogleEn", "GoogleTw", "YahooEn", "YahooTw" })
+                {
+                    FormDriver.Find<CheckBox>(form, "txtKey" + engine).Checked = engines;
+                }
+                Assert.Equal(message, FormDriver.ClickForMessage(form, "btnKeySearchKey"));
+                Assert.Equal("开始查询", FormDriver.Find<Button>(form, "btnKeySearchKey").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
