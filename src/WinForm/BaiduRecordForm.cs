@@ -129,6 +129,9 @@ namespace JSeoHelper.WinForm
 				if(this.date.Equals("查询最近1月收录情况")) this.date = "30";
 				if(this.date.Equals("查询最近1年收录情况")) this.date = "360";
 				if(this.date.Equals("查询总的（所有日期）收录情况")) this.date = "0";
+				// The page list is emptied here but not in the page query, so paging through
+				// results keeps the list built by the first query.
+				this.txtPageNo.Items.Clear();
 				this.pageNo = this.txtPageNo.Text;
 				if(this.pageNo.Equals(""))
 				{
@@ -144,9 +147,6 @@ namespace JSeoHelper.WinForm
 				this.btnClear.Enabled = false;
 				this.loadPanel.Visible = true;
 				this.tableModel.Rows.Clear();
-				// The page list is emptied here but not in the page query, so paging through
-				// results keeps the list built by the first query.
-				this.txtPageNo.Items.Clear();
 				// The query runs on a worker thread; it reports back through the two public
 				// delegates, which bind to BaiduRecordAddRow and BaiduRecordStopThread.
 				this.baiduRecordThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.BaiduRecordThreadStart));
@@ -219,6 +219,8 @@ namespace JSeoHelper.WinForm
 							break;
 						}
 					}
+					// Selecting page 1 raises SelectedIndexChanged; the flag keeps it from asking for page 1 again.
+					this.isClick = true;
 					this.txtPageNo.SelectedIndex = 0;
 				}
 				this.panel2.Visible = true;
@@ -254,15 +256,14 @@ namespace JSeoHelper.WinForm
 		{
 			this.tableModel.Rows.Clear();
 			this.panel2.Visible = false;
-			// Clearing the page list raises TextChanged once; this flag makes that event skip the
-			// query and reset the flag.
+			// Clearing the page list raises no event, so this flag stays set until a new search selects page 1.
 			this.isClick = true;
 			this.txtPageNo.Items.Clear();
 		}
 
 		/// <summary>
-		/// Adding items to the page list and setting SelectedIndex both raise this event, so a
-		/// finished first query starts a page query for page 1 straight away.
+		/// Wired to SelectedIndexChanged: the user's pick of a page starts a page query; the selection of
+		/// page 1 by a finished first query is skipped through isClick.
 		/// </summary>
 		private void txtPageNo_TextChanged(object sender, System.EventArgs e)
 		{
@@ -464,7 +465,7 @@ namespace JSeoHelper.WinForm
 			this.txtPageNo.Name = "txtPageNo";
 			this.txtPageNo.Size = new System.Drawing.Size(53, 20);
 			this.txtPageNo.TabIndex = 18;
-			this.txtPageNo.TextChanged += new System.EventHandler(this.txtPageNo_TextChanged);
+			this.txtPageNo.SelectedIndexChanged += new System.EventHandler(this.txtPageNo_TextChanged);
 			// 
 			// label1
 			// 

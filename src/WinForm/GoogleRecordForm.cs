@@ -166,8 +166,7 @@ namespace JSeoHelper.WinForm
 		{
 			tableModel.Rows.Clear();
 			panel2.Visible = false;
-			// Clearing the items below raises TextChanged. The flag keeps that change from
-			// starting a search.
+			// Clearing the items below raises no event; the flag stays set until a search sets it again.
 			isClick = true;
 			txtPageNo.Items.Clear();
 		}
@@ -230,7 +229,7 @@ namespace JSeoHelper.WinForm
 							break;
 						}
 					}
-					// Selecting an item raises TextChanged. The search path sets isClick to true
+					// Selecting an item raises SelectedIndexChanged. The search path sets isClick to true
 					// beforehand, so this selection does not start a second search.
 					txtPageNo.SelectedIndex = 0;
 				}
@@ -434,8 +433,8 @@ namespace JSeoHelper.WinForm
 		/// <param name="e">e</param>
 		private void txtPageNo_TextChanged(object sender, EventArgs e)
 		{
-			// TextChanged also fires when code changes the page list, such as Items.Clear() or
-			// SelectedIndex = 0 after results arrive. isClick being true swallows exactly one such
+			// SelectedIndexChanged also fires when code sets SelectedIndex = 0 after results arrive
+			// (Items.Clear() raises none). isClick being true swallows exactly one such
 			// change and resets itself, so only later user selections start a page search.
 			if(isClick == false) {
 				tableModel.Rows.Clear();
@@ -625,7 +624,7 @@ namespace JSeoHelper.WinForm
         	this.txtPageNo.Name = "txtPageNo";
         	this.txtPageNo.Size = new System.Drawing.Size(53, 20);
         	this.txtPageNo.TabIndex = 12;
-        	this.txtPageNo.TextChanged += new System.EventHandler(this.txtPageNo_TextChanged);
+        	this.txtPageNo.SelectedIndexChanged += new System.EventHandler(this.txtPageNo_TextChanged);
         	// 
         	// txtNum
         	// 

@@ -61,5 +61,30 @@ namespace JSeoHelper.Tests
             Assert.True(FormDriver.Find<ComboBox>(form, "txtDomain").Items.Contains("www.chayuan.example"));
             form.Dispose();
         }
+
+        /// <summary>
+        /// web.txt 中 www.wenku.example 有 25 个网页 (文库文档1..25，从新到旧)；每页 20 条，在页列表中选第 2 页列出后 5 个
+        /// </summary>
+        [Fact]
+        public void PickingPageTwoListsTheRemainingPages()
+        {
+            BaiduRecordForm form = new BaiduRecordForm(FormDriver.MainWindow);
+            FormDriver.Find<ComboBox>(form, "txtDomain").Text = "www.wenku.example";
+            FormDriver.Find<ComboBox>(form, "txtDate").SelectedIndex = 4;
+            Assert.True(FormDriver.ClickAndWait(form, "btnBaiduRecordSearch", () => !FormDriver.Find<Control>(form, "loadPanel").Visible));
+            TableModel model = FormDriver.Find<Table>(form, "table").TableModel;
+            ComboBox txtPageNo = FormDriver.Find<ComboBox>(form, "txtPageNo");
+            Assert.Equal(20, model.Rows.Count);
+            Assert.Equal(2, txtPageNo.Items.Count);
+            txtPageNo.SelectedIndex = 1;
+            Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(form, "loadPanel").Visible));
+            string shown = "";
+            foreach (Row row in model.Rows)
+            {
+                shown += row.Cells[1].Text + ";";
+            }
+            Assert.Equal("文库文档21;文库文档22;文库文档23;文库文档24;文库文档25;", shown);
+            form.Close();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,7 +20,7 @@ namespace JSeoHelper.Tests
 
         /// <summary>
         /// The program's main window, made once as SplashScreen makes it: its constructor reads the
-        /// config files in Config/ beside the tests.
+        /// config files in Config/ beside the tests, whatever folder the test that asks works in.
         /// </summary>
         public static JSeoHelperWin MainWindow
         {
@@ -27,7 +28,16 @@ namespace JSeoHelper.Tests
             {
                 if (mainWindow == null)
                 {
-                    mainWindow = new JSeoHelperWin();
+                    string dir = Environment.CurrentDirectory;
+                    Environment.CurrentDirectory = Path.GetDirectoryName(typeof(FormDriver).Assembly.Location);
+                    try
+                    {
+                        mainWindow = new JSeoHelperWin();
+                    }
+                    finally
+                    {
+                        Environment.CurrentDirectory = dir;
+                    }
                 }
                 return mainWindow;
             }

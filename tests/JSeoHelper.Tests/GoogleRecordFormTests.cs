@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using JSeoHelper.WinForm;
@@ -50,20 +49,21 @@ namespace JSeoHelper.Tests
         }
 
         /// <summary>
-        /// 选第 1 页即查询 start=0（每页 20 条），列出全部 7 个网页。Mono 的下拉列表选中项时不发 TextChanged，
-        /// 这里代它发出，如同 .NET 上用户选页。
+        /// web.txt 中 www.wenku.example 有 25 个网页，距今 14,28,…,350 天；每页 20 条，在页列表中选第 2 页列出最旧的 5 个
         /// </summary>
         [Fact]
-        public void PageOneStartsAtTheFirstResult()
+        public void PickingPageTwoListsTheRemainingPages()
         {
-            GoogleRecordForm form = Open(2, 3);
-            form.Show();
+            GoogleRecordForm form = Open(1, 3);
+            FormDriver.Find<ComboBox>(form, "txtDomain").Text = "www.wenku.example";
+            Assert.True(FormDriver.ClickAndWait(form, "btnGoogleRecordSearch", () => !FormDriver.Find<Control>(form, "loadPanel").Visible));
+            TableModel model = FormDriver.Find<Table>(form, "table").TableModel;
             ComboBox txtPageNo = FormDriver.Find<ComboBox>(form, "txtPageNo");
-            txtPageNo.Items.Add(1);
-            txtPageNo.SelectedIndex = 0;
-            typeof(Control).GetMethod("OnTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txtPageNo, new object[] { EventArgs.Empty });
+            Assert.Equal(20, model.Rows.Count);
+            Assert.Equal(2, txtPageNo.Items.Count);
+            txtPageNo.SelectedIndex = 1;
             Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(form, "loadPanel").Visible));
-            AssertDates(form, "1,3,10,20,40,45,400");
+            AssertDates(form, "294,308,322,336,350");
             form.Close();
         }
     }
