@@ -10,25 +10,6 @@ namespace JSeoHelper.Tests
     /// <summary>
     /// 查询会把域名记入 Config/JData.mdb 的 t_record，故在临时文件夹中的副本上运行，不改动其他测试所用的数据库
     /// </summary>
-    public class ConfigCopy : IDisposable
-    {
-        private readonly string oldDir = Environment.CurrentDirectory;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "jseo-rec-" + Guid.NewGuid().ToString("N"));
-
-        public ConfigCopy()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "Config"));
-            File.Copy(Path.Combine(oldDir, "Config", "JData.mdb"), Path.Combine(dir, "Config", "JData.mdb"));
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = oldDir;
-            Directory.Delete(dir, true);
-        }
-    }
-
     public class BaiduRecordFormTests : ConfigCopy
     {
         /// <summary>

@@ -13,27 +13,8 @@ namespace JSeoHelper.Tests
     /// Each test runs in a fresh folder holding a copy of Config/ (JData.mdb, Configuration.xml),
     /// since the code opens them relative to the working directory.
     /// </summary>
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : ConfigCopy
     {
-        private readonly string oldDir = Environment.CurrentDirectory;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "jseo-db-" + Guid.NewGuid().ToString("N"));
-
-        public DatabaseTests()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "Config"));
-            foreach (string name in new[] { "JData.mdb", "Configuration.xml" })
-            {
-                File.Copy(Path.Combine(oldDir, "Config", name), Path.Combine(dir, "Config", name));
-            }
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = oldDir;
-            Directory.Delete(dir, true);
-        }
-
         private static ArrayList Sites(MonitoringOperate mo)
         {
             return mo.LoadMonitoringByField(new string[] { }, new string[] { }, "t_monitoring_site");

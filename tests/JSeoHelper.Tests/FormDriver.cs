@@ -103,4 +103,30 @@ namespace JSeoHelper.Tests
             return message;
         }
     }
+
+    /// <summary>
+    /// Runs each test in a fresh folder holding a copy of Config/, for tests whose job writes the
+    /// database or the config files; the folder is removed afterwards.
+    /// </summary>
+    public class ConfigCopy : IDisposable
+    {
+        private readonly string oldDir = Environment.CurrentDirectory;
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), "jseo-" + Guid.NewGuid().ToString("N"));
+
+        public ConfigCopy()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Config"));
+            foreach (string file in Directory.GetFiles(Path.Combine(oldDir, "Config")))
+            {
+                File.Copy(file, Path.Combine(dir, "Config", Path.GetFileName(file)));
+            }
+            Environment.CurrentDirectory = dir;
+        }
+
+        public virtual void Dispose()
+        {
+            Environment.CurrentDirectory = oldDir;
+            Directory.Delete(dir, true);
+        }
+    }
 }

@@ -14,27 +14,8 @@ namespace JSeoHelper.Tests
     /// <summary>
     /// Runs in a fresh folder holding a copy of Config/, since adding a site writes to JData.mdb.
     /// </summary>
-    public class MonitoringTests : IDisposable
+    public class MonitoringTests : ConfigCopy
     {
-        private readonly string oldDir = Environment.CurrentDirectory;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "jseo-mon-" + Guid.NewGuid().ToString("N"));
-
-        public MonitoringTests()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "Config"));
-            foreach (string file in Directory.GetFiles(Path.Combine(oldDir, "Config")))
-            {
-                File.Copy(file, Path.Combine(dir, "Config", Path.GetFileName(file)));
-            }
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = oldDir;
-            Directory.Delete(dir, true);
-        }
-
         [Fact]
         public void SiteAddedInSiteConfigIsSavedAndTheFloatWindowShowsItsBaiduCounts()
         {

@@ -10,28 +10,10 @@ namespace JSeoHelper.Tests
     /// <summary>
     /// Runs in a fresh folder holding a copy of Config/, since SoftInfoProcess rewrites the config files.
     /// </summary>
-    public class SoftInfoTests : IDisposable
+    public class SoftInfoTests : ConfigCopy
     {
         private const string Site = "http://www.seo-tool.example/";
         private const string Key = "PLACEHOLDER_KEY";
-        private readonly string oldDir = Environment.CurrentDirectory;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "jseo-soft-" + Guid.NewGuid().ToString("N"));
-
-        public SoftInfoTests()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "Config"));
-            foreach (string file in Directory.GetFiles(Path.Combine(oldDir, "Config")))
-            {
-                File.Copy(file, Path.Combine(dir, "Config", Path.GetFileName(file)));
-            }
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = oldDir;
-            Directory.Delete(dir, true);
-        }
 
         /// <summary>Runs the check as the main window does; returns whether it asked to update.</summary>
         private static bool Run(string site, string version)
