@@ -69,7 +69,15 @@ namespace JSeoHelper.Utils
             }
             try
             {
-                System.Diagnostics.Process.Start(url);
+                // Unix 下交给 xdg-open 打开，其它系统由系统按网址打开
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(url);
+                }
             }
             catch (Exception)
             {
