@@ -172,11 +172,10 @@ namespace DevComponents.DotNetBar
                 child.TextChanged += delegate { tab.Text = child.Text; };
                 child.FormClosed += delegate
                 {
+                    // 移除后选中主窗体当前活动子窗体的选项卡
                     Tabs.Remove(tab);
-                    if (selected == tab)
-                    {
-                        selected = null;
-                    }
+                    Form active = mdiForm.ActiveMdiChild;
+                    selected = Tabs.Find(delegate(TabItem t) { return t.Form == active; });
                     Invalidate();
                 };
             }
