@@ -67,13 +67,15 @@ namespace JSeoHelper
 
             // Overrides the designer size of 372x317, so only the top band of mainPanel shows. The
             // data panels, stacked lower in the designer, are moved below to y = 22 so each one
-            // appears in the same slot.
-            this.Width = 355;
-            this.Height = 100;
+            // appears in the same slot. These sizes are in the designer's 6x12 font units and follow
+            // the scale that AutoScaleMode.Font gave the controls for the font in use.
+            SizeF scale = new SizeF(this.CurrentAutoScaleDimensions.Width / 6F, this.CurrentAutoScaleDimensions.Height / 12F);
+            this.Width = (int)Math.Round(355 * scale.Width);
+            this.Height = (int)Math.Round(100 * scale.Height);
 
             //初始化面板的大小
-            mainPanel.Width = 345;
-            mainPanel.Height = 90;
+            mainPanel.Width = (int)Math.Round(345 * scale.Width);
+            mainPanel.Height = (int)Math.Round(90 * scale.Height);
 
             //查询站点数据
             MonitoringOperate mo = new MonitoringOperate();
@@ -95,12 +97,12 @@ namespace JSeoHelper
             }
 
             //其它面板与百度数据面板一样的位置
-            baiduPanel.Location = new Point(0, 22);
+            baiduPanel.Location = new Point(0, (int)Math.Round(22 * scale.Height));
             // All four panels share one position; SetSelBackgroundImage keeps exactly one of them
             // visible.
-            googlePanel.Location = new Point(0, 22);
-            rankPanel.Location = new Point(0, 22);
-            recordAndLinkPanel.Location = new Point(0, 22);
+            googlePanel.Location = baiduPanel.Location;
+            rankPanel.Location = baiduPanel.Location;
+            recordAndLinkPanel.Location = baiduPanel.Location;
 
             //实例化委托，用于使用查询出来的数据给浮动窗体赋值
             m_DelegateShowData = new DelegateShowData(ShowData);
@@ -168,12 +170,18 @@ namespace JSeoHelper
         private void MoveForm()
         {
             this.Capture = false;
-            // SC_MOVE + HTCAPTION is 0xF012. The window enters the system move loop as if its
-            // caption were dragged, which lets this borderless form be moved. The capture is
-            // released first so the control under the mouse does not keep the mouse capture.
-            // Both go through Windows Forms rather than user32.dll, which Mono lacks.
-            Message m = Message.Create(this.Handle, WM_SYSCOMMAND, (IntPtr)(SC_MOVE + HTCAPTION), IntPtr.Zero);
-            this.WndProc(ref m);
+            // Does what the system move loop of SC_MOVE + HTCAPTION did, which lets this borderless
+            // form be moved: the window follows the cursor while the left button stays down. It
+            // goes through Windows Forms rather than user32.dll, which Mono lacks.
+            Point start = Control.MousePosition;
+            Point origin = this.Location;
+            while (Control.MouseButtons == MouseButtons.Left)
+            {
+                Point now = Control.MousePosition;
+                this.Location = new Point(origin.X + now.X - start.X, origin.Y + now.Y - start.Y);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -37,6 +38,26 @@ namespace JSeoHelper.Tests
             // A press on the window (to drag it or open its menu) must not end the program.
             typeof(FloatForm).GetMethod("mainPanel_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(floatForm, new object[] { floatForm, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0) });
+            floatForm.Close();
+        }
+
+        [Fact]
+        public void TheFloatWindowShowsItsReverseLinkTabAndItsAdLineWhateverTheFontScale()
+        {
+            Hashtable site = new Hashtable();
+            site.Add("SiteName", "茶园网");
+            site.Add("SiteUrl", "http://www.chayuan.example/");
+            new MonitoringOperate().AddMonitoring(site);
+            FloatForm floatForm = new FloatForm(FormDriver.MainWindow, FormDriver.MainWindow.floatAdList);
+            floatForm.Show();
+            Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(floatForm, "loadPanel").Visible));
+            Control mainPanel = FormDriver.Find<Control>(floatForm, "mainPanel");
+            foreach (string name in new[] { "labelReverseLink", "labAdText" })
+            {
+                Rectangle label = FormDriver.Find<Control>(floatForm, name).Bounds;
+                label.Offset(mainPanel.Location);
+                Assert.True(floatForm.ClientRectangle.Contains(label), name + " " + label + " lies outside " + floatForm.ClientRectangle);
+            }
             floatForm.Close();
         }
     }
