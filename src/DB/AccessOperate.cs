@@ -135,7 +135,7 @@ namespace JSeoHelper.DB
                 cmd.Connection = localConn;
                 cmd.Transaction = tran;
                 //拼接SQL语句
-                sqlText = "SELECT * FROM " + tableName + " WHERE 1<>1";
+                sqlText = "SELECT * FROM [" + tableName + "] WHERE 1<>1";
                 cmd.CommandText = sqlText;
 
                 odr = cmd.ExecuteReader();
@@ -181,7 +181,7 @@ namespace JSeoHelper.DB
                 cmd.Connection = localConn;
                 cmd.Transaction = tran;
                 //拼接SQL语句
-                sqlText = "SELECT " + keyField + "," + fieldName + " FROM " + tableName;
+                sqlText = "SELECT [" + keyField + "],[" + fieldName + "] FROM [" + tableName + "]";
                 cmd.CommandText = sqlText;
                 odr = cmd.ExecuteReader();
                 while (odr.Read())
@@ -201,17 +201,18 @@ namespace JSeoHelper.DB
                     field = FilterStr(field, filterListView, replaceListView, convertSel);
 
                     cmd.Parameters.Clear();
-                    // Numeric keys are placed straight into the SQL so they compare as numbers;
-                    // other keys are passed as a parameter.
+                    // Numeric keys are passed as the value read, so they keep the key column's type
+                    // (a number, or a text code made of digits); other keys are passed as text.
                     if (GeneralUtil.IsNumber(key))
                     {
-                        sqlText = "UPDATE " + tableName + " SET " + fieldName + "=@Field WHERE " + keyField + "=" + key;
+                        sqlText = "UPDATE [" + tableName + "] SET [" + fieldName + "]=@Field WHERE [" + keyField + "]=@Key";
                         // @Field is added before @Key to match their order in the SQL.
                         cmd.Parameters.AddWithValue("@Field", field);
+                        cmd.Parameters.AddWithValue("@Key", tmp["Key"]);
                     }
                     else
                     {
-                        sqlText = "UPDATE " + tableName + " SET " + fieldName + "=@Field WHERE " + keyField + "=@Key";
+                        sqlText = "UPDATE [" + tableName + "] SET [" + fieldName + "]=@Field WHERE [" + keyField + "]=@Key";
                         cmd.Parameters.AddWithValue("@Field", field);
                         cmd.Parameters.AddWithValue("@Key", key);
                     }
@@ -220,13 +221,14 @@ namespace JSeoHelper.DB
                 }
 
                 // Every row is updated in one transaction, so an error in any row rolls back the
-                // whole table and is only logged.
+                // whole table and is reported.
                 tran.Commit();
             }
             catch (Exception ex)
             {
                 if (null != tran) tran.Rollback();
                 Console.WriteLine(ex.Message);
+                MessageBox.Show("排除及替换操作失败，数据库未作修改！");
             }
             finally
             {

@@ -76,7 +76,7 @@ namespace JSeoHelper.Tests
                 new SqliteCommand("CREATE TABLE news (ID INTEGER PRIMARY KEY, Title TEXT, Body TEXT);"
                     + "CREATE TABLE art (Code TEXT, Body TEXT);"
                     + "INSERT INTO news VALUES (1, 't', '旧ab广告');INSERT INTO news VALUES (2, 't', NULL);"
-                    + "INSERT INTO art VALUES ('k1', '旧ab广告');INSERT INTO art VALUES ('k2', NULL);", conn).ExecuteNonQuery();
+                    + "INSERT INTO art VALUES ('01', '旧ab广告');INSERT INTO art VALUES ('k2', NULL);", conn).ExecuteNonQuery();
             }
             return path;
         }
@@ -90,6 +90,7 @@ namespace JSeoHelper.Tests
             Assert.Empty(access.GetFieldsByTable("nosuchtable"));
         }
 
+        // The text key column holds a code made of digits ("01") and a plain one.
         [Theory]
         [InlineData("news", "ID")]
         [InlineData("art", "Code")]
