@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Xml;
 
 namespace JSeoHelper.Utils
@@ -27,7 +28,7 @@ namespace JSeoHelper.Utils
 				XmlElement rootNode = (XmlElement)doc.SelectSingleNode("//KeyRanking");
 				//读取子节点-0
 				XmlElement childNode0 = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
-				// This overwrites Before's Url with "cccc" and saves it to the config file.
+				// The changes below stay in memory; the config file is only read.
 				string value = childNode0.GetAttribute("Url");
 				childNode0.SetAttribute("Url","cccc");
 				Console.WriteLine(value);
@@ -51,7 +52,6 @@ namespace JSeoHelper.Utils
 						}
 					}
 				}
-				doc.Save(ConfigFile);
 			}			
 			finally
 			{
@@ -200,7 +200,8 @@ namespace JSeoHelper.Utils
 				XmlNodeList nodeList = doc.SelectNodes("//KeyRanking//History");
 				if(nodeList != null)
 				{
-					foreach(XmlNode node in nodeList)
+					// The nodes are copied first, so removing one does not end the enumeration.
+					foreach(XmlNode node in nodeList.Cast<XmlNode>().ToList())
 					{
 						node.ParentNode.RemoveChild(node);
 					}
@@ -246,7 +247,7 @@ namespace JSeoHelper.Utils
 						XmlElement xe = (XmlElement)node;
 						// Every History entry with a matching Url gets the new Key, so duplicates
 						// are updated too. A new entry is appended only when none matches.
-						if(xe.GetAttribute("Url").Trim().Equals(url))
+						if(xe.GetAttribute("Url").Trim().Equals(url.Trim()))
 						{
 							xe.SetAttribute("Key",key);
 							find = true;

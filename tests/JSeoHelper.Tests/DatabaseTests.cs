@@ -125,6 +125,8 @@ namespace JSeoHelper.Tests
             ConfigurationUtil.UpdateKeyRanking("a.example", "k1");
             ConfigurationUtil.UpdateKeyRanking("b.example", "k2");
             ConfigurationUtil.UpdateKeyRanking("a.example", "k3");
+            // Reading the config leaves it as it was saved.
+            ConfigurationUtil.ReadKeyRankingConfig();
             Hashtable before = ConfigurationUtil.ReadKeyRankingBefore();
             Assert.Equal(new[] { "a.example", "k3" }, new[] { before["Url"], before["Key"] });
             ArrayList history = ConfigurationUtil.ReadKeyRankingHistory();
