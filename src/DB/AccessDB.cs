@@ -1,5 +1,7 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
+using System.Data.Common;
 using System.Data.OleDb;
 using JSeoHelper.Utils;
 
@@ -53,9 +55,11 @@ namespace JSeoHelper.DB
             {
                 //设置连接字符串
                 String ConnectString = "Provider=Microsoft.Jet.OleDb.4.0;";
-                // The password is added to the connection string unescaped, so a ';' in it breaks
-                // the string.
-                ConnectString += "Data Source=" + filePath + ";persist security info=false;Jet OLEDB:Database Password=" + password;
+                // The password is quoted where it holds ';', '=' or quotes, so it stays one value.
+                ConnectString += "Data Source=" + filePath + ";persist security info=false;";
+                StringBuilder builder = new StringBuilder(ConnectString);
+                DbConnectionStringBuilder.AppendKeyValuePair(builder, "Jet OLEDB:Database Password", password);
+                ConnectString = builder.ToString();
 
                 //创建连接对象
                 Conn = new OleDbConnection(ConnectString);
