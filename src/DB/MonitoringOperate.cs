@@ -144,10 +144,9 @@ namespace JSeoHelper.DB
         /// </summary>
         /// <param name="field"></param>
         /// <param name="key"></param>
-        public void DeleteMonitoringByField(String[] field, String[] key)
+        /// <returns>删除失败时返回false</returns>
+        public bool DeleteMonitoringByField(String[] field, String[] key)
         {
-            // Failures are only written to the console, so the caller is not told whether anything
-            // was deleted.
             OleDbConnection localConn = null;
             OleDbTransaction tran = null;
             OleDbCommand cmd = null;
@@ -184,11 +183,13 @@ namespace JSeoHelper.DB
             {
                 if (null != tran) tran.Rollback();
                 Console.WriteLine(ex.Message);
+                return false;
             }
             finally
             {
                 CloseObj(localConn, odr, tran);
             }
+            return true;
         }
 
         /// <summary>

@@ -442,7 +442,11 @@ namespace JSeoHelper.SiteConfig
             MonitoringOperate mo = new MonitoringOperate();
             // The store row is deleted before the list row; the selection gives the ID, so it has
             // to be read first.
-            mo.DeleteMonitoringByField(new string[] { "ID" }, new string[] { id });
+            if (!mo.DeleteMonitoringByField(new string[] { "ID" }, new string[] { id }))
+            {
+                GeneralUtil.ShowInformationMessage(this, "提示", "站点删除失败，请稍后再试。");
+                return;
+            }
             ListViewUtil.DelSelectedRow(this.siteListView);
         }
 
