@@ -14,6 +14,10 @@ namespace JSeoHelper.Utils
     /// </summary>
     class TableUtil
     {
+        // The hover fonts are made once and shared, so hovering does not make a new font each time.
+        private static readonly Font enterFont = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+        private static readonly Font leaveFont = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+
         /// <summary>
         /// 设置表格样式
         /// </summary>
@@ -58,7 +62,7 @@ namespace JSeoHelper.Utils
         {
             // The 134 charset is the GB2312 character set that the "宋体" face needs. At 9pt this
             // must stay in step with the leave style, or hovering will change the row layout.
-            cell.Font = new Font("宋体", 9f, FontStyle.Underline, GraphicsUnit.Point, ((byte)(134)));
+            cell.Font = enterFont;
 
             cell.ForeColor = SystemColors.ActiveCaption;
         }
@@ -71,7 +75,7 @@ namespace JSeoHelper.Utils
         {
             // This must mirror the enter style except for the underline, so that leaving a cell
             // fully undoes the hover look.
-            cell.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            cell.Font = leaveFont;
             cell.ForeColor = SystemColors.ControlText;
         }
 

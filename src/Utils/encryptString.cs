@@ -13,17 +13,20 @@ namespace JSeoHelper.Utils
         /// 加密
         public static string EncryptDES(string encryptString, string encryptKey)
         {
+            isSuccess = true;
             try
             {
                 byte[] rgbKey = Encoding.UTF8.GetBytes(encryptKey.Substring(0, 8));
                 byte[] rgbIV = Keys;
                 byte[] inputByteArray = Encoding.UTF8.GetBytes(encryptString);
-                DESCryptoServiceProvider dCSP = new DESCryptoServiceProvider();
-                MemoryStream mStream = new MemoryStream();
-                CryptoStream cStream = new CryptoStream(mStream, dCSP.CreateEncryptor(rgbKey, rgbIV), CryptoStreamMode.Write);
-                cStream.Write(inputByteArray, 0, inputByteArray.Length);
-                cStream.FlushFinalBlock();
-                return Convert.ToBase64String(mStream.ToArray());
+                using (DESCryptoServiceProvider dCSP = new DESCryptoServiceProvider())
+                using (MemoryStream mStream = new MemoryStream())
+                using (CryptoStream cStream = new CryptoStream(mStream, dCSP.CreateEncryptor(rgbKey, rgbIV), CryptoStreamMode.Write))
+                {
+                    cStream.Write(inputByteArray, 0, inputByteArray.Length);
+                    cStream.FlushFinalBlock();
+                    return Convert.ToBase64String(mStream.ToArray());
+                }
             }
             catch
             {
@@ -35,17 +38,20 @@ namespace JSeoHelper.Utils
         /// 解密
         public static string DecryptDES(string decryptString, string decryptKey)
         {
+            isSuccess = true;
             try
             {
                 byte[] rgbKey = Encoding.UTF8.GetBytes(decryptKey.Substring(0, 8));
                 byte[] rgbIV = Keys;
                 byte[] inputByteArray = Convert.FromBase64String(decryptString);
-                DESCryptoServiceProvider DCSP = new DESCryptoServiceProvider();
-                MemoryStream mStream = new MemoryStream();
-                CryptoStream cStream = new CryptoStream(mStream, DCSP.CreateDecryptor(rgbKey, rgbIV), CryptoStreamMode.Write);
-                cStream.Write(inputByteArray, 0, inputByteArray.Length);
-                cStream.FlushFinalBlock();
-                return Encoding.UTF8.GetString(mStream.ToArray());
+                using (DESCryptoServiceProvider DCSP = new DESCryptoServiceProvider())
+                using (MemoryStream mStream = new MemoryStream())
+                using (CryptoStream cStream = new CryptoStream(mStream, DCSP.CreateDecryptor(rgbKey, rgbIV), CryptoStreamMode.Write))
+                {
+                    cStream.Write(inputByteArray, 0, inputByteArray.Length);
+                    cStream.FlushFinalBlock();
+                    return Encoding.UTF8.GetString(mStream.ToArray());
+                }
             }
             catch
             {
