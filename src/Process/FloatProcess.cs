@@ -94,9 +94,9 @@ namespace JSeoHelper.Process {
                     // Tells the form the group is finished before leaving any worker still alive
                     // to be aborted.
                     floatForm.Invoke(floatForm.m_DelegateStopRefresh);
-                    // A worker raises the counter before calling ShowData, so it can still be
-                    // alive inside that call when the count completes. Those threads are aborted
-                    // here.
+                    // A worker raises the counter only after its ShowData call has returned, so
+                    // every result has reached the form; a worker still alive here is only leaving
+                    // its method.
                     StopBaiduThread();
                     break;
                 }
@@ -147,9 +147,10 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Day");
             ht.Add("Result", httValue);
-            // Counted as done before display; see the wait loop in Baidu.
-            baiduCompleteCount++;
+            // Counted as done after display, with Interlocked as the five workers can finish
+            // together; see the wait loop in Baidu.
             ShowData(ht);
+            Interlocked.Increment(ref baiduCompleteCount);
         }
         /// <summary>
         /// Same as BaiduDay with lm=7 and the label "Week".
@@ -184,8 +185,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Week");
             ht.Add("Result", httValue);
-            baiduCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref baiduCompleteCount);
         }
         /// <summary>
         /// Same as BaiduDay with lm=30 and the label "Month".
@@ -220,8 +221,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Month");
             ht.Add("Result", httValue);
-            baiduCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref baiduCompleteCount);
         }
         /// <summary>
         /// Same as BaiduDay with lm=360 and the label "Year".
@@ -256,8 +257,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Year");
             ht.Add("Result", httValue);
-            baiduCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref baiduCompleteCount);
         }
         /// <summary>
         /// Same as BaiduDay with lm=0 and the label "All".
@@ -292,8 +293,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "All");
             ht.Add("Result", httValue);
-            baiduCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref baiduCompleteCount);
         }
         //结束执行百度数据采集
         private void StopBaiduThread() {
@@ -386,8 +387,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Day");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
         /// <summary>
         /// Same as GoogleDay with as_qdr=w1 and the label "Week".
@@ -438,8 +439,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Week");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
 
         /// <summary>
@@ -491,8 +492,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Month");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
         /// <summary>
         /// Same as GoogleDay with as_qdr=m2 and the label "TwoMonth". This query has no start
@@ -544,8 +545,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "TwoMonth");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
         /// <summary>
         /// Same as GoogleDay with as_qdr=y1 and the label "Year".
@@ -596,8 +597,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "Year");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
         /// <summary>
         /// Counts over all time. The page then has no "past ..." phrase, so both patterns differ
@@ -650,8 +651,8 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", sUrl);
             ht.Add("Date", "All");
             ht.Add("Result", httValue);
-            googleCompleteCount++;
             ShowData(ht);
+            Interlocked.Increment(ref googleCompleteCount);
         }
         //结束执行谷歌数据采集
         private void StopGoogleThread() {
@@ -696,12 +697,12 @@ namespace JSeoHelper.Process {
             }
             // Unlike the page-count workers, the rank result table holds an int under "GooglePR"
             // and carries no "Url".
-            rankCompleteCount++;
             ht.Add("RankSite", "google");
             Hashtable httValue = new Hashtable();
             httValue.Add("GooglePR", result);
             ht.Add("Result", httValue);
             ShowData(ht);
+            Interlocked.Increment(ref rankCompleteCount);
         }
         /// <summary>
         /// Reads the popularity text from the Alexa data feed. When it is absent the form gets
@@ -728,7 +729,6 @@ namespace JSeoHelper.Process {
             if ("".Equals(result)) {
                 result = "NoData";
             }
-            rankCompleteCount++;
             ht.Add("RankSite", "alexa");
             Hashtable httValue = new Hashtable();
             httValue.Add("Alexa", result);
@@ -736,6 +736,7 @@ namespace JSeoHelper.Process {
             httValue.Add("Url", "http://www.alexa.com/data/details/traffic_details/" + url);
             ht.Add("Result", httValue);
             ShowData(ht);
+            Interlocked.Increment(ref rankCompleteCount);
         }
         /// <summary>
         /// Takes the text after the rank image on a Sogou search for the url. A miss is reported as
@@ -762,12 +763,12 @@ namespace JSeoHelper.Process {
             if ("".Equals(result)) {
                 result = "0";
             }
-            rankCompleteCount++;
             ht.Add("RankSite", "sogou");
             Hashtable httValue = new Hashtable();
             httValue.Add("SogouPR", result);
             ht.Add("Result", httValue);
             ShowData(ht);
+            Interlocked.Increment(ref rankCompleteCount);
         }
         private void RankChina() {
             Hashtable ht = new Hashtable();
@@ -794,13 +795,13 @@ namespace JSeoHelper.Process {
             if ("".Equals(result)) {
                 result = "NoData";
             }
-            rankCompleteCount++;
             ht.Add("RankSite", "china");
             Hashtable httValue = new Hashtable();
             httValue.Add("China", result);
             httValue.Add("Url", "http://www.chinarank.org.cn/overview/Info.do?url=" + url);
             ht.Add("Result", httValue);
             ShowData(ht);
+            Interlocked.Increment(ref rankCompleteCount);
         }
         //结束执行排名数据采集
         private void StopRankThread() {
@@ -869,11 +870,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "baidu");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         /// <summary>
         /// Google index count with two page layouts tried in turn.
@@ -921,11 +922,11 @@ namespace JSeoHelper.Process {
                     if ("".Equals(result)) result = "0";
                 }
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "google");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         /// <summary>
         /// Reads the Yahoo sitemap page, decoded as UTF-8 unlike the GBK Baidu, Google and Sogou
@@ -956,11 +957,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "yahoo");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         /// <summary>
         /// Live results are decoded as UTF-8. The count sits inside full-width parentheses in the
@@ -991,11 +992,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "live");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         /// <summary>
         /// The pattern needs the "time taken" tail to anchor the end of the number.
@@ -1025,11 +1026,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "sogou");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         /// <summary>
         /// Youdao exposes the count in an HTML comment, so the pattern matches the comment, not
@@ -1060,11 +1061,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            recordCompleteCount++;
             ht.Add("RecordSite", "youdao");
             ht.Add("Record", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref recordCompleteCount);
         }
         //结束执行收录数据采集
         private void StopRecordThread() {
@@ -1132,11 +1133,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "baidu");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         /// <summary>
         /// Google backlinks use "link:". The first pattern matches the approximate count, and the
@@ -1180,11 +1181,11 @@ namespace JSeoHelper.Process {
                 // A fallback value is left with its separators.
                 if (result.Equals("")) result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "google");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         /// <summary>
         /// The initial pattern is replaced before use. Only the "pages linking to this address"
@@ -1217,11 +1218,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "yahoo");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         /// <summary>
         /// Same count pattern as RecordLive, with "link:" in place of "site:".
@@ -1252,11 +1253,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "live");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         /// <summary>
         /// Same count pattern as RecordSogou, with "link:" in place of "site:".
@@ -1287,11 +1288,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "sogou");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         /// <summary>
         /// Same comment-based count as RecordYoudao, with "link:" in place of "site:".
@@ -1322,11 +1323,11 @@ namespace JSeoHelper.Process {
             } else {
                 result = "0";
             }
-            reverseLinkCompleteCount++;
             ht.Add("ReverseLinkSite", "youdao");
             ht.Add("ReverseLink", result);
             ht.Add("Url", sUrl);
             ShowData(ht);
+            Interlocked.Increment(ref reverseLinkCompleteCount);
         }
         //结束执行反向链接数据采集
         private void StopReverseLinkThread() {

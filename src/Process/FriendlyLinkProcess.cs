@@ -64,9 +64,7 @@ namespace JSeoHelper.Process
 		private void KeyGetStart()
 		{
 			KeyGet(currUrl);
-			// completeCount is raised from four threads with no lock, so an increment can be lost
-			// and Run would then wait forever.
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void KeyGet(string url)
 		{
@@ -160,7 +158,7 @@ namespace JSeoHelper.Process
 		private void PRGetStart()
 		{
 			PRGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void PRGet(string url)
 		{
@@ -184,7 +182,7 @@ namespace JSeoHelper.Process
 		private void BaiduRecordGetStart()
 		{
 			BaiduRecordGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void BaiduRecordGet(string url)
 		{
@@ -265,7 +263,7 @@ namespace JSeoHelper.Process
 		private void BaiduLinkGetStart()
 		{
 			BaiduLinkGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void BaiduLinkGet(string url)
 		{
@@ -321,6 +319,7 @@ namespace JSeoHelper.Process
 		/// </summary>
 		public void Stop()
 		{
+			this.threadFlag = false;
 		    // Threads are only created in InitThread, so before the first Run there is nothing to
 		    // abort.
 		    if(this.threads == null || this.threads.Length == 0) return;
@@ -354,8 +353,8 @@ namespace JSeoHelper.Process
 					continue;
 				}
 			
-				// The loop ends only after the last url's four lookups are done; threadFlag is
-				// never cleared here.
+				// Run returns here once the last url's four lookups are done; the loop itself ends
+				// only when Stop clears threadFlag.
 				if( counts == urlCount )
 				{
 					if( 4 == completeCount )
@@ -383,6 +382,7 @@ namespace JSeoHelper.Process
 					this.threads[i].Start();
 				}
 			}
+			friendlyLinkForm.Invoke(friendlyLinkForm.m_DelegateStopFriendlyLinkThread);
 		}
 		#endregion
 
@@ -417,7 +417,7 @@ namespace JSeoHelper.Process
 		private FriendlyLinkForm friendlyLinkForm;//查询结果窗体
 		private ArrayList urls;//链接列表
 		private Thread[] threads;//线程数组
-		private bool threadFlag = true;//总线程结束标志
+		private volatile bool threadFlag = true;//总线程结束标志
 		private string currUrl;//当前查询链接
 		private string checkUrl;//被查询链接
 		private int counts = 0;//查询次数计数

@@ -33,10 +33,12 @@ namespace JSeoHelper.Process
         Thread[] threads;
 
         //排名结果
-        private Hashtable rankingHash = new Hashtable();
+        // The engine threads store their results at the same time, so the table is synchronized.
+        private Hashtable rankingHash = Hashtable.Synchronized(new Hashtable());
 
         //线程变量
-        private bool threadFlag = true;
+        // Cleared by Stop, which aborts the engine threads, so that Run stops waiting for them.
+        private volatile bool threadFlag = true;
 
         //关键词个数
         private int keyLength = 0;
@@ -240,9 +242,9 @@ namespace JSeoHelper.Process
                 // 如果当前关键词计数等于关键词长度，则表示已经完成，推出线程
                 if (counts == keyLength)
                 {
-                    // The loop ends only when every keyword has been started and the last round
-                    // has finished. For example, with 3 keywords, counts reaches 3 after the third
-                    // start, and the loop exits once completeCount equals engineLength.
+                    // Short of Stop, the loop ends only when every keyword has been started and the
+                    // last round has finished. For example, with 3 keywords, counts reaches 3 after
+                    // the third start, and the loop exits once completeCount equals engineLength.
                     if (engineLength == completeCount)
                     {
                         keyForm.Invoke(keyForm.m_DelegateStopKeyRankingThread);
@@ -284,7 +286,7 @@ namespace JSeoHelper.Process
 
 
             }
-
+            keyForm.Invoke(keyForm.m_DelegateStopKeyRankingThread);
         }
 
         /// <summary>
@@ -292,6 +294,7 @@ namespace JSeoHelper.Process
         /// InitThread runs. Threads that have already finished are skipped.
         /// </summary>
         public void Stop() {
+            threadFlag = false;
             for (int i = 0; i < engineLength; i++)
             {
                 if (threads[i].IsAlive)

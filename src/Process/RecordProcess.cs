@@ -19,10 +19,12 @@ namespace JSeoHelper.Process
         private string url = "";
         private Thread[] threads = null;
         /// <summary>
-        /// Raised by each of the six worker threads with a plain ++, so two threads finishing
-        /// together can lose an increment and leave Run waiting forever.
+        /// Raised by each of the six worker threads with Interlocked.Increment, so two threads
+        /// finishing together both count.
         /// </summary>
         private int completeCount = 0;
+        // Set by Stop: a worker it aborts never counts itself done, so Run stops waiting.
+        private volatile bool stopped = false;
 
         public RecordProcess(RecordForm recordForm, string url)
         {
@@ -36,6 +38,7 @@ namespace JSeoHelper.Process
             // Threads that were never started or have already finished are skipped; Abort raises
             // ThreadAbortException inside a running lookup, so that engine's result is never
             // shown.
+            this.stopped = true;
             for (int i = 0; i < this.threads.Length; i++)
             {
                 if (null != this.threads[i])
@@ -51,7 +54,8 @@ namespace JSeoHelper.Process
         /// <summary>
         /// Blocks the calling thread until all six lookups have finished, polling every 100 ms,
         /// then asks the form to stop through Invoke; it must not be called on the UI thread,
-        /// because the workers' own Invoke calls would then wait on it.
+        /// because the workers' own Invoke calls would then wait on it. A call to Stop ends the
+        /// wait as well.
         /// </summary>
         public void Run()
         {
@@ -73,7 +77,7 @@ namespace JSeoHelper.Process
             {
                 // Exactly 6 must match the size of the threads array; a thread that dies from an
                 // exception never increments, so the loop would never end.
-                if (this.completeCount == 6)
+                if (this.completeCount == 6 || this.stopped)
                 {
                     this.recordForm.Invoke(this.recordForm.m_DelegateStopRecordThread);
                     return;
@@ -85,39 +89,39 @@ namespace JSeoHelper.Process
         public void GoogleStart()
         {
             this.Google();
-            // Counted only after the result is shown, so the stop delegate always runs after all
-            // six results.
-            this.completeCount++;
+            // Counted only after the result is shown, so the count reaches 6 only after all six
+            // results.
+            Interlocked.Increment(ref this.completeCount);
         }
 
         public void BaiduStart()
         {
             this.Baidu();
-            this.completeCount++;
+            Interlocked.Increment(ref this.completeCount);
         }
 
         public void YahooStart()
         {
             this.Yahoo();
-            this.completeCount++;
+            Interlocked.Increment(ref this.completeCount);
         }
 
         public void LiveStart()
         {
             this.Live();
-            this.completeCount++;
+            Interlocked.Increment(ref this.completeCount);
         }
 
         public void SogouStart()
         {
             this.Sogou();
-            this.completeCount++;
+            Interlocked.Increment(ref this.completeCount);
         }
 
         public void YoudaoStart()
         {
             this.Youdao();
-            this.completeCount++;
+            Interlocked.Increment(ref this.completeCount);
         }
 
         /// <summary>

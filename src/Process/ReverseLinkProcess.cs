@@ -23,6 +23,9 @@ namespace JSeoHelper.Process
         /// </summary>
         private int completeCount = 0;
 
+        // Set by Stop: a worker it aborts never counts itself done, so Run stops waiting.
+        private volatile bool stopped = false;
+
         private Thread[] threads;
 
         public ReverseLinkProcess(ReverseLinkForm reverseLinkForm,string url)
@@ -35,9 +38,9 @@ namespace JSeoHelper.Process
         }
 
         /// <summary>
-        /// Blocks the caller, polling every 100 ms until all six workers finish, then runs the stop
-        /// delegate on the form's thread. It must not run on the form's thread: each worker's
-        /// Invoke waits for that thread, so the count would never reach 6.
+        /// Blocks the caller, polling every 100 ms until all six workers finish or Stop is called,
+        /// then runs the stop delegate on the form's thread. It must not run on the form's thread:
+        /// each worker's Invoke waits for that thread, so the count would never reach 6.
         /// </summary>
         public void Run()
         {
@@ -56,7 +59,7 @@ namespace JSeoHelper.Process
             threads[5].Start();
             while (true)
             {
-                if (completeCount == 6)
+                if (completeCount == 6 || stopped)
                 {
                     reverseLinkForm.Invoke(reverseLinkForm.m_DelegateStopReverseLinkThread);
                     return;
@@ -74,6 +77,7 @@ namespace JSeoHelper.Process
         /// </summary>
         public void Stop()
         {
+            stopped = true;
             for (int i = 0; i < threads.Length; i++)
             {
                 if (null != threads[i])

@@ -26,6 +26,9 @@ namespace JSeoHelper.Process
         /// </summary>
         private int completeCount = 0;
 
+        // Set by Stop: a worker it aborts never counts itself done, so Run stops waiting.
+        private volatile bool stopped = false;
+
         public WorldRankProcess(WorldRankForm worldRankForm, string url)
         {
             this.worldRankForm = worldRankForm;
@@ -38,6 +41,7 @@ namespace JSeoHelper.Process
         {
             // Slots stay null until Run creates the threads, so Stop can be called before Run
             // without touching a missing thread.
+            stopped = true;
             for (int i = 0; i < threads.Length; i++)
             {
                 if (null != threads[i])
@@ -63,13 +67,14 @@ namespace JSeoHelper.Process
             threads[3].Start();
 
             // Run blocks its calling thread, polling every 100 ms, until all four workers report
-            // completion; it has no timeout, so a worker that never returns keeps this loop going.
+            // completion or Stop is called; it has no timeout, so a worker that never returns keeps
+            // this loop going.
             while (true)
             {
                 // Workers raise completeCount only after their Invoke has returned, so reaching 4
                 // means all four result rows have already been handed to the form before the stop
                 // delegate runs.
-                if (Volatile.Read(ref completeCount) == 4) {
+                if (Volatile.Read(ref completeCount) == 4 || stopped) {
                     worldRankForm.Invoke(worldRankForm.m_DelegateStopWorldRankThread, null);
                     break;
                 }

@@ -73,7 +73,7 @@ namespace JSeoHelper.WinForm
 		}
 
 		/// <summary>
-		/// 先停止查询线程，再中止外层线程（Stop后Run仍在轮询，不会自己结束）
+		/// 先停止查询线程，再中止外层线程（不等Run见到Stop后自己结束）
 		/// </summary>
 		private void StopThread()
 		{

@@ -79,7 +79,7 @@ namespace JSeoHelper.WinForm
 		}
 
 		/// <summary>
-		/// 先停止六个查询线程，再中止外层线程（某个查询线程被中止或出错时Run等不到6个结果）
+		/// 先停止六个查询线程，再中止外层线程（不等Run见到Stop后自己结束）
 		/// </summary>
 		private void StopThread()
 		{

@@ -68,7 +68,7 @@ namespace JSeoHelper.WinForm
 		}
 
 		/// <summary>
-		/// 先停止四个查询线程，再中止外层线程（某个查询线程被中止时Run等不到4个结果）
+		/// 先停止四个查询线程，再中止外层线程（不等Run见到Stop后自己结束）
 		/// </summary>
 		private void StopThread()
 		{
