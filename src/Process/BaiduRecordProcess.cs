@@ -59,7 +59,8 @@ namespace JSeoHelper.Process
             html = WebUtil.GetHtml(targetUrl, Encoding.GetEncoding("GBK"));
 
             // <td nowrap align="right">百度一下，找到相关网页<b>28</b>篇&nbsp;&nbsp;</td>
-            pattern = @"百度一下，找到相关网页[约]?(.*?)篇";
+            // The bold tags around the count stay outside the group, so only the number is read.
+            pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             reg = new Regex(pattern, RegexOptions.IgnoreCase);
             mc = reg.Matches(html);
 

@@ -117,9 +117,9 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?lm=1&si=&rn=20&tn=baiduadv&ie=gb2312&ct=0&wd=site%3A" + url + "&pn=1&cl=3";
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding ("GBK"));
             Regex reg;
-            // "[约]?" accepts the count with or without the "about" marker. The lazy group stops at
-            // the first "篇" after it.
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            // "[约]?" accepts the count with or without the "about" marker, and the bold tags around
+            // the count stay outside the group. The lazy group stops at the first "篇" after it.
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -163,7 +163,7 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?lm=7&si=&rn=20&tn=baiduadv&ie=gb2312&ct=0&wd=site%3A" + url + "&pn=1&cl=3";
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding("GBK"));
             Regex reg;
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -199,7 +199,7 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?lm=30&si=&rn=20&tn=baiduadv&ie=gb2312&ct=0&wd=site%3A" + url + "&pn=1&cl=3";
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding("GBK"));
             Regex reg;
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -235,7 +235,7 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?lm=360&si=&rn=20&tn=baiduadv&ie=gb2312&ct=0&wd=site%3A" + url + "&pn=1&cl=3";
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding("GBK"));
             Regex reg;
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -271,7 +271,7 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?lm=0&si=&rn=20&tn=baiduadv&ie=gb2312&ct=0&wd=site%3A" + url + "&pn=1&cl=3";
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding("GBK"));
             Regex reg;
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -851,7 +851,7 @@ namespace JSeoHelper.Process {
             sUrl = "http://www.baidu.com/s?wd=site:" + url;
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding ("GBK"));
             Regex reg;
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
@@ -1112,10 +1112,10 @@ namespace JSeoHelper.Process {
             ht.Add("Panel", "reverselink");
             string sUrl = "";
             string html = "";
-            string exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            string exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int i = 0;
             string result = "";
-            exp = "百度一下，找到相关网页[约]?(.*?)篇";
+            exp = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             sUrl = "http://www.baidu.com/s?wd=domain:" + url;
             html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding("GBK"));
             Regex reg;

@@ -189,7 +189,7 @@ namespace JSeoHelper.Process
 			string retStr = "";
 			string pattern;
 
-			pattern = @"百度一下，找到相关网页[约]?(.*?)篇";
+			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
 			int finds = 0;
 			string baiduUrl = "";
@@ -274,7 +274,7 @@ namespace JSeoHelper.Process
 			string result = "";
 			finds = 0;
 
-			pattern = @"百度一下，找到相关网页[约]?(.*?)篇";
+			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
 			url = FilterDomain(url,false);
 			url = "http://www.baidu.com/s?wd=domain:" + url;

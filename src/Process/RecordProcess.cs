@@ -209,7 +209,7 @@ namespace JSeoHelper.Process
             MatchCollection mc;
             // [约]? makes the "about" prefix optional, so both exact and approximate counts are
             // matched.
-            string pattern = "百度一下，找到相关网页[约]?(.*?)篇";
+            string pattern = "百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             int count = 0;
             string result = "";
 

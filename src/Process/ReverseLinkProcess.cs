@@ -205,7 +205,7 @@ namespace JSeoHelper.Process
             string html = "";
             string matchString = "";
             //匹配样式
-            matchString = @"百度一下，找到相关网页[约]?(.*?)篇";
+            matchString = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
             //获取html
             string url = "http://www.baidu.com/s?wd=domain:" + this.url;
             // Unlike the other engines, this query uses domain: instead of link:.

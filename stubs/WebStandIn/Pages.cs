@@ -160,7 +160,7 @@ namespace WebStandIn
         {
             int pn = Int(Q(q, "pn"), 0), rn = Int(Q(q, "rn"), 10);
             List<Item> found = Find(Q(q, "wd"), Int(Q(q, "lm"), 0));
-            return Head + "gb2312\"></head><body>\n<table><tr><td nowrap align=\"right\">百度一下，找到相关网页约" + found.Count + "篇</td></tr></table>\n"
+            return Head + "gb2312\"></head><body>\n<table><tr><td nowrap align=\"right\">百度一下，找到相关网页约<b>" + found.Count + "</b>篇&nbsp;&nbsp;</td></tr></table>\n"
                 + string.Concat(Slice(found, pn, rn).Select(p => "<table><tr><td class=f><a href=\"" + p.Url + "\" target=\"_blank\"><font size=\"3\">"
                     + p["title"] + "</font></a><br><font size=-1>" + p["description"] + "<br><font color=#008000>" + p.Site.Host + p.Path + " "
                     + Kb(p) + "K " + Ymd(p) + "  </font></font></td></tr></table>\n"))

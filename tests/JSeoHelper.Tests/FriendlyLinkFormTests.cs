@@ -23,6 +23,7 @@ namespace JSeoHelper.Tests
                 "http://www.meishi.example/", "http://www.jiaju.example/" }, Column(form, 0));
             Assert.Equal(new[] { "友情链接", "友链平台", "[无]", "友情链接", "[无]" }, Column(form, 1));
             Assert.Equal(new[] { "5", "3", "6", "2", "3" }, Column(form, 2));
+            Assert.Equal(new[] { "7", "3", "3", "2", "2" }, Column(form, 3));
             Assert.Equal("共检测5个链接", FormDriver.Find<Label>(form, "labCount").Text);
             Assert.Equal("查询", FormDriver.Find<Control>(form, "btnSearch").Text);
             form.Close();
