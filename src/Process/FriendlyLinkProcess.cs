@@ -196,7 +196,7 @@ namespace JSeoHelper.Process
 			string baiduNum = "";
 			url = FilterDomain(url,false);
 			baiduUrl = url;
-			url = "http://www.baidu.com/s?wd=site:" + url;
+			url = "http://www.baidu.com/s?wd=site:" + GeneralUtil.UrlEncode(url);
 
 			retStr = WebUtil.GetHtml(url,Encoding.GetEncoding("GBK"));
 
@@ -234,9 +234,8 @@ namespace JSeoHelper.Process
 
 			//获取最近收录时间
 			string date = "";
-			// baiduUrl goes into the pattern without escaping, so the dots in a domain match any
-			// character.
-			pattern = @"<font color=#008000>" + baiduUrl + @"/ .*?([0-9]*?-[0-9]*?-[0-9]*).*?</font>";
+			// baiduUrl is escaped, so its dots, brackets and other signs match only themselves.
+			pattern = @"<font color=#008000>" + Regex.Escape(baiduUrl) + @"/ .*?([0-9]*?-[0-9]*?-[0-9]*).*?</font>";
 			finds = 0;
 			r=new Regex(pattern,RegexOptions.IgnoreCase);
             ms = r.Matches(retStr);
@@ -277,7 +276,7 @@ namespace JSeoHelper.Process
 			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
 			url = FilterDomain(url,false);
-			url = "http://www.baidu.com/s?wd=domain:" + url;
+			url = "http://www.baidu.com/s?wd=domain:" + GeneralUtil.UrlEncode(url);
 
 			retStr = WebUtil.GetHtml(url,Encoding.GetEncoding("GBK"));
 

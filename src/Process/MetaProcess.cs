@@ -28,7 +28,7 @@ namespace JSeoHelper.Process
             searchUrl = url;
             searchHtml = WebUtil.GetHtml(searchUrl, System.Text.Encoding.GetEncoding(WebUtil.GetEncoding(searchUrl)));
             pattern = "<title[^>]*>(.*?)</title[^>]*>";
-            regex = new Regex(pattern, RegexOptions.IgnoreCase);
+            regex = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             matchCollection = regex.Matches(searchHtml);
 
             foreach (Match match in matchCollection)

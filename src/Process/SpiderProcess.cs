@@ -50,10 +50,9 @@ namespace JSeoHelper.Process
 			inputContent = url;
 
 			strSrc = WebUtil.GetHtml(inputContent,Encoding.GetEncoding(WebUtil.GetEncoding(inputContent)));
-			// Without Singleline, '.' does not match a newline, so a title that spans several
-			// lines is not found.
+			// Singleline lets '.' match a newline, so a title that spans several lines is found.
 			pattern = @"<title[^>]*>(.*?)</title[^>]*>";
-			r=new Regex(pattern,RegexOptions.IgnoreCase);
+			r=new Regex(pattern,RegexOptions.IgnoreCase | RegexOptions.Singleline);
 			ms = r.Matches(strSrc);
 			// Only the last match is kept.
 			foreach(Match m in ms)

@@ -120,7 +120,7 @@ namespace WebStandIn
                     case "keywords":
                     case "description":
                     case "body":
-                        page.F[key] = val;
+                        page.F[key] = page.F.ContainsKey(key) ? page.F[key] + "\n" + val : val;
                         break;
                     default:
                         site.F[key] = key == "whois" && site.F.ContainsKey(key) ? site.F[key] + "\n" + val : val;

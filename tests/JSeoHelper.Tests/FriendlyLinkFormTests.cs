@@ -29,6 +29,20 @@ namespace JSeoHelper.Tests
             form.Close();
         }
 
+        /// <summary>
+        /// web.txt 中 www.zhuangxiu.example 只链向 http://www.jiaju.example/anli(1/，百度未收录该网址，故无最近收录日期
+        /// </summary>
+        [Fact]
+        public void ALinkWithABracketInItsPathIsCheckedToo()
+        {
+            FriendlyLinkForm form = new FriendlyLinkForm(FormDriver.MainWindow);
+            FormDriver.Find<ComboBox>(form, "txtUrl").Text = "www.zhuangxiu.example";
+            Assert.True(FormDriver.ClickAndWait(form, "btnSearch", () => !FormDriver.Find<Control>(form, "loadPanel").Visible));
+            Assert.Equal(new[] { "http://www.jiaju.example/anli(1/" }, Column(form, 0));
+            Assert.Equal(new[] { "[0000-00-00]" }, Column(form, 4));
+            form.Close();
+        }
+
         [Fact]
         public void APageWithoutLinksEndsAtOnceWithNoRows()
         {

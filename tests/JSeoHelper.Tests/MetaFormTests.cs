@@ -17,5 +17,15 @@ namespace JSeoHelper.Tests
             Assert.True(FormDriver.Find<Control>(form, "btnSearch").Enabled);
             form.Close();
         }
+
+        [Fact]
+        public void ShowsATitleThatSpansTwoLines()
+        {
+            MetaForm form = new MetaForm(FormDriver.MainWindow);
+            FormDriver.Find<ComboBox>(form, "txtUrl").Text = "http://www.zhuangxiu.example/";
+            Assert.True(FormDriver.ClickAndWait(form, "btnSearch", () => !FormDriver.Find<Control>(form, "loadPanel").Visible));
+            Assert.StartsWith("Title：装修论坛\n小户型专区\r\n", FormDriver.Find<TextBox>(form, "txtResult").Text);
+            form.Close();
+        }
     }
 }
