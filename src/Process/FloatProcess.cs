@@ -918,7 +918,7 @@ namespace JSeoHelper.Process {
                         result = math.Groups[1].ToString();
                         i++;
                     }
-                    // A value from the fallback pattern is not stripped of separators.
+                    result = result.Trim().Replace(",", "");
                     if ("".Equals(result)) result = "0";
                 }
             }
@@ -1178,7 +1178,7 @@ namespace JSeoHelper.Process {
                     result = math.Groups[1].ToString();
                     i++;
                 }
-                // A fallback value is left with its separators.
+                result = result.Trim().Replace(",", "");
                 if (result.Equals("")) result = "0";
             }
             ht.Add("ReverseLinkSite", "google");

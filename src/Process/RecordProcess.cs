@@ -185,7 +185,7 @@ namespace JSeoHelper.Process
                         result = m.Groups[1].ToString();
                         count++;
                     }
-
+                    result = result.Trim().Replace(",", "");
                     if (result.Equals(""))
                     {
                         result = "0";

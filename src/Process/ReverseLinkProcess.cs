@@ -188,6 +188,7 @@ namespace JSeoHelper.Process
                         text = m.Groups[1].ToString();
                         i++;
                     }
+                    text = text.Trim().Replace(",", "");
                     if ("".Equals(text))
                     {
                         text = "0";
