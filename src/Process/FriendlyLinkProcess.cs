@@ -64,9 +64,7 @@ namespace JSeoHelper.Process
 		private void KeyGetStart()
 		{
 			KeyGet(currUrl);
-			// completeCount is raised from four threads with no lock, so an increment can be lost
-			// and Run would then wait forever.
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void KeyGet(string url)
 		{
@@ -160,7 +158,7 @@ namespace JSeoHelper.Process
 		private void PRGetStart()
 		{
 			PRGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void PRGet(string url)
 		{
@@ -184,21 +182,21 @@ namespace JSeoHelper.Process
 		private void BaiduRecordGetStart()
 		{
 			BaiduRecordGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void BaiduRecordGet(string url)
 		{
 			string retStr = "";
 			string pattern;
 
-			pattern = @"百度一下，找到相关网页[约]?(.*?)篇";
+			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
 			int finds = 0;
 			string baiduUrl = "";
 			string baiduNum = "";
 			url = FilterDomain(url,false);
 			baiduUrl = url;
-			url = "http://www.baidu.com/s?wd=site:" + url;
+			url = "http://www.baidu.com/s?wd=site:" + GeneralUtil.UrlEncode(url);
 
 			retStr = WebUtil.GetHtml(url,Encoding.GetEncoding("GBK"));
 
@@ -236,9 +234,8 @@ namespace JSeoHelper.Process
 
 			//获取最近收录时间
 			string date = "";
-			// baiduUrl goes into the pattern without escaping, so the dots in a domain match any
-			// character.
-			pattern = @"<font color=#008000>" + baiduUrl + @"/ .*?([0-9]*?-[0-9]*?-[0-9]*).*?</font>";
+			// baiduUrl is escaped, so its dots, brackets and other signs match only themselves.
+			pattern = @"<font color=#008000>" + Regex.Escape(baiduUrl) + @"/ .*?([0-9]*?-[0-9]*?-[0-9]*).*?</font>";
 			finds = 0;
 			r=new Regex(pattern,RegexOptions.IgnoreCase);
             ms = r.Matches(retStr);
@@ -265,7 +262,7 @@ namespace JSeoHelper.Process
 		private void BaiduLinkGetStart()
 		{
 			BaiduLinkGet(currUrl);
-			this.completeCount ++;
+			Interlocked.Increment(ref this.completeCount);
 		}
 		private void BaiduLinkGet(string url)
 		{
@@ -276,10 +273,10 @@ namespace JSeoHelper.Process
 			string result = "";
 			finds = 0;
 
-			pattern = @"百度一下，找到相关网页[约]?(.*?)篇";
+			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
 			url = FilterDomain(url,false);
-			url = "http://www.baidu.com/s?wd=domain:" + url;
+			url = "http://www.baidu.com/s?wd=domain:" + GeneralUtil.UrlEncode(url);
 
 			retStr = WebUtil.GetHtml(url,Encoding.GetEncoding("GBK"));
 
@@ -321,6 +318,7 @@ namespace JSeoHelper.Process
 		/// </summary>
 		public void Stop()
 		{
+			this.threadFlag = false;
 		    // Threads are only created in InitThread, so before the first Run there is nothing to
 		    // abort.
 		    if(this.threads == null || this.threads.Length == 0) return;
@@ -354,8 +352,8 @@ namespace JSeoHelper.Process
 					continue;
 				}
 			
-				// The loop ends only after the last url's four lookups are done; threadFlag is
-				// never cleared here.
+				// Run returns here once the last url's four lookups are done; the loop itself ends
+				// only when Stop clears threadFlag.
 				if( counts == urlCount )
 				{
 					if( 4 == completeCount )
@@ -383,6 +381,7 @@ namespace JSeoHelper.Process
 					this.threads[i].Start();
 				}
 			}
+			friendlyLinkForm.Invoke(friendlyLinkForm.m_DelegateStopFriendlyLinkThread);
 		}
 		#endregion
 
@@ -417,7 +416,7 @@ namespace JSeoHelper.Process
 		private FriendlyLinkForm friendlyLinkForm;//查询结果窗体
 		private ArrayList urls;//链接列表
 		private Thread[] threads;//线程数组
-		private bool threadFlag = true;//总线程结束标志
+		private volatile bool threadFlag = true;//总线程结束标志
 		private string currUrl;//当前查询链接
 		private string checkUrl;//被查询链接
 		private int counts = 0;//查询次数计数
