@@ -12,8 +12,11 @@ namespace JSeoHelper
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
         [System.Runtime.InteropServices.DllImport("User32.dll")]
         private static extern bool SetForegroundWindow(IntPtr hWnd);
+        [System.Runtime.InteropServices.DllImport("User32.dll")]
+        private static extern bool IsIconic(IntPtr hWnd);
 
-        private const int WS_SHOWNORMAL = 5;
+        private const int SW_SHOW = 5;
+        private const int SW_RESTORE = 9;
 
         [STAThread]
         static void Main()
@@ -55,7 +58,8 @@ namespace JSeoHelper
         /// 显示已运行的程序
         public static void HandleRunningInstance(System.Diagnostics.Process instance)
         {
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+            // 最小化的窗口还原（最小化前为最大化则还原为最大化），其他状态的窗口照原样显示
+            ShowWindowAsync(instance.MainWindowHandle, IsIconic(instance.MainWindowHandle) ? SW_RESTORE : SW_SHOW);
             SetForegroundWindow(instance.MainWindowHandle);
         }
     }
