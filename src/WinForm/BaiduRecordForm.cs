@@ -145,6 +145,7 @@ namespace JSeoHelper.WinForm
 				}
 				this.btnBaiduRecordSearch.Enabled = false;
 				this.btnClear.Enabled = false;
+				this.txtPageNo.Enabled = false;
 				this.loadPanel.Visible = true;
 				this.tableModel.Rows.Clear();
 				// The query runs on a worker thread; it reports back through the two public
@@ -164,7 +165,7 @@ namespace JSeoHelper.WinForm
 
 		/// <summary>
 		/// Target of the stop delegate; it aborts the worker if alive and makes the search and
-		/// clear buttons usable again.
+		/// clear buttons and the page list usable again.
 		/// </summary>
 		private void BaiduRecordStopThread()
 		{
@@ -177,6 +178,7 @@ namespace JSeoHelper.WinForm
 			}
 			this.btnBaiduRecordSearch.Enabled = true;
 			this.btnClear.Enabled = true;
+			this.txtPageNo.Enabled = true;
 			this.loadPanel.Visible = false;
 		}
 
@@ -310,6 +312,7 @@ namespace JSeoHelper.WinForm
 				}
 				this.btnBaiduRecordSearch.Enabled = false;
 				this.btnClear.Enabled = false;
+				this.txtPageNo.Enabled = false;
 				this.loadPanel.Visible = true;
 				this.tableModel.Rows.Clear();
 				this.baiduRecordThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.BaiduRecordPageNoSearchStart));

@@ -274,8 +274,9 @@ namespace JSeoHelper.WinForm
 		/// 谷歌记录停止线程
 		/// </summary>
 		private void GoogleRecordStopThread() {
-			// Aborts the worker if it is still running. It then restores the buttons and hides the
-			// loading panel that GoogleRecordSearch and GoogleRecordPageNoSearch showed.
+			// Aborts the worker if it is still running. It then restores the buttons and the page
+			// list and hides the loading panel that GoogleRecordSearch and GoogleRecordPageNoSearch
+			// showed.
 			if(null != googleRecordThread) {
 				// 停止线程
 				if(googleRecordThread.IsAlive) {
@@ -284,6 +285,7 @@ namespace JSeoHelper.WinForm
 			}
 			btnGoogleRecordSearch.Enabled = true;
 			btnClear.Enabled = true;
+			txtPageNo.Enabled = true;
 			loadPanel.Visible = false;
 		}
 		#endregion
@@ -345,6 +347,7 @@ namespace JSeoHelper.WinForm
     			
     			btnGoogleRecordSearch.Enabled = false;
     			btnClear.Enabled = false;
+    			txtPageNo.Enabled = false;
     			// Set before the search so that filling the page list with the new result does not
     			// trigger a page search of its own.
     			isClick = true;
@@ -394,6 +397,7 @@ namespace JSeoHelper.WinForm
     			
     			btnGoogleRecordSearch.Enabled = false;
     			btnClear.Enabled = false;
+    			txtPageNo.Enabled = false;
     			loadPanel.Visible = true;
     			googleRecordThread = new Thread(new ThreadStart(GoogleRecordPageNoSearchStart));
     			googleRecordThread.Start();

@@ -58,6 +58,8 @@ namespace JSeoHelper.Tests
             Assert.Equal(20, model.Rows.Count);
             Assert.Equal(2, txtPageNo.Items.Count);
             txtPageNo.SelectedIndex = 1;
+            // 查询未完时页列表与按钮一样不可用，不能再选一页另起一个查询
+            Assert.False(txtPageNo.Enabled);
             Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(form, "loadPanel").Visible));
             string shown = "";
             foreach (Row row in model.Rows)
@@ -65,6 +67,7 @@ namespace JSeoHelper.Tests
                 shown += row.Cells[1].Text + ";";
             }
             Assert.Equal("文库文档21;文库文档22;文库文档23;文库文档24;文库文档25;", shown);
+            Assert.True(txtPageNo.Enabled);
             form.Close();
         }
     }

@@ -62,8 +62,11 @@ namespace JSeoHelper.Tests
             Assert.Equal(20, model.Rows.Count);
             Assert.Equal(2, txtPageNo.Items.Count);
             txtPageNo.SelectedIndex = 1;
+            // 查询未完时页列表与按钮一样不可用，不能再选一页另起一个查询
+            Assert.False(txtPageNo.Enabled);
             Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(form, "loadPanel").Visible));
             AssertDates(form, "294,308,322,336,350");
+            Assert.True(txtPageNo.Enabled);
             form.Close();
         }
     }
