@@ -632,19 +632,19 @@ namespace JSeoHelper
             
             //开启线程 查询当前选中面板中的数据
             threadCount++;//加1，用于停止线状结束后判断
-            thread = new Thread(new ThreadStart(RefreshDataStart));
-            thread.Start();
+            thread = new Thread(new ParameterizedThreadStart(RefreshDataStart));
+            thread.Start(new FloatProcess(this, currentPanel, url));
         }
 
         /// <summary>
         /// 刷新数据
         /// </summary>
-        private void RefreshDataStart()
+        private void RefreshDataStart(object process)
         {
-            // Runs on the worker thread started by RefreshDataBySite. FloatProcess gets this form,
-            // the panel that was current when the thread started, and the url, so a later tab or
-            // site switch does not change what this run fetches.
-            fp = new FloatProcess(this, currentPanel, url);
+            // Runs on the worker thread started by RefreshDataBySite. RefreshDataBySite made the
+            // FloatProcess with this form, the panel that was current when the thread started, and
+            // the url, so a later tab or site switch does not change what this run fetches.
+            fp = (FloatProcess)process;
             fp.Run();
         }
 
@@ -673,6 +673,11 @@ namespace JSeoHelper
         {
             //判断面板
             String panel = Convert.ToString(ht["Panel"]);
+
+            // The record and backlink tabs share the six labels of recordAndLinkPanel. A refresh of
+            // one started before a tab switch may still report; its numbers are dropped unless its
+            // tab is the current one, so they are not shown as the other tab's.
+            if ((panel.Equals("record") || panel.Equals("reverselink")) && !panel.Equals(currentPanel)) return;
 
             if (panel.Equals("baidu"))
             {
@@ -775,7 +780,8 @@ namespace JSeoHelper
             }
 
             // "record" and "reverselink" write to the same six labels in recordAndLinkPanel. Only
-            // the key differs ("Record" vs "ReverseLink"), so whichever arrives last is shown.
+            // the key differs ("Record" vs "ReverseLink"); only the current tab's reach here (see
+            // the check above).
             if (panel.Equals("record"))
             {
                 String recordSite = Convert.ToString(ht["RecordSite"]);

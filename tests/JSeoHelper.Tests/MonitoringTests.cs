@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -59,6 +60,39 @@ namespace JSeoHelper.Tests
                 Assert.True(floatForm.ClientRectangle.Contains(label), name + " " + label + " lies outside " + floatForm.ClientRectangle);
             }
             floatForm.Close();
+        }
+
+        /// <summary>
+        /// 收录与反链两页签共用六个数字 (茶园网收录 7 页，反链 4 个)：点收录页签后即切到反链页签，迟到的收录数不写进反链的数字
+        /// </summary>
+        [Fact]
+        public void LateRecordCountsAreNotShownUnderTheReverseLinkTab()
+        {
+            Hashtable site = new Hashtable();
+            site.Add("SiteName", "茶园网");
+            site.Add("SiteUrl", "http://www.chayuan.example/");
+            new MonitoringOperate().AddMonitoring(site);
+            FloatForm floatForm = new FloatForm(FormDriver.MainWindow, FormDriver.MainWindow.floatAdList);
+            floatForm.Show();
+            Func<bool> loaded = () => !FormDriver.Find<Control>(floatForm, "loadPanel").Visible;
+            Assert.True(FormDriver.WaitUntil(loaded));
+            Click(floatForm, "labelRecord_Click");
+            Click(floatForm, "labelReverseLink_Click");
+            string[] labels = { "baiduLabel", "googleLabel", "yahooLabel", "liveLabel", "sogouLabel", "youdaoLabel" };
+            List<string> shown = new List<string>();
+            foreach (string name in labels)
+            {
+                FormDriver.Find<Control>(floatForm, name).TextChanged += (sender, e) => shown.Add(((Control)sender).Text);
+            }
+            Assert.True(FormDriver.WaitUntil(loaded));
+            Assert.DoesNotContain("7", shown);
+            Assert.All(labels, name => Assert.Equal("4", FormDriver.Find<Control>(floatForm, name).Text));
+            floatForm.Close();
+        }
+
+        private static void Click(FloatForm floatForm, string handler)
+        {
+            typeof(FloatForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(floatForm, new object[] { floatForm, EventArgs.Empty });
         }
     }
 }
