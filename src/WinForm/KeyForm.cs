@@ -105,6 +105,12 @@ namespace JSeoHelper.WinForm {
 		private string			  keyRankBeginPage;
 		private string			  keyRankEndPage;
 		/// <summary>
+		/// The engine state labels' two fonts, made once and shared: regular type while a page is
+		/// read, bold for a result or an unchecked engine.
+		/// </summary>
+		private static readonly Font readingFont = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+		private static readonly Font doneFont    = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+		/// <summary>
 		/// The engine name to column index map filled when the context menu opens.
 		/// </summary>
 		private System.Collections.Hashtable engineIndex;
@@ -1260,96 +1266,96 @@ namespace JSeoHelper.WinForm {
 		}
 		/// <summary>
 		/// A no-op for an engine name not listed below. Bold marks success; regular type marks a
-		/// page still being read or a failure. A new font is created on every call.
+		/// page still being read or a failure.
 		/// </summary>
 		public void UpdateRankingKeyReadState(string engine,string text,bool success) { 
 			if(engine.Equals("Google")) { //Google
 				if(success==false) { 
-					labelGoogleKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleKeyRanking.Font = readingFont;
 					labelGoogleKeyRanking.Text = text;
 				} else { 
-					labelGoogleKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleKeyRanking.Font = doneFont;
 					labelGoogleKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("Baidu")) { //Baidu
 				if(success==false) { 
-					labelBaiduKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelBaiduKeyRanking.Font = readingFont;
 					labelBaiduKeyRanking.Text = text;
 				} else { 
-					labelBaiduKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelBaiduKeyRanking.Font = doneFont;
 					labelBaiduKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("Yahoo")) { //Yahoo
 				if(success==false) { 
-					labelYahooKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooKeyRanking.Font = readingFont;
 					labelYahooKeyRanking.Text = text;
 				} else { 
-					labelYahooKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooKeyRanking.Font = doneFont;
 					labelYahooKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("Live")) { //Live
 				if(success==false) { 
-					labelLiveKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelLiveKeyRanking.Font = readingFont;
 					labelLiveKeyRanking.Text = text;
 				} else { 
-					labelLiveKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelLiveKeyRanking.Font = doneFont;
 					labelLiveKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("Sogou")) {  //Sogou
 				if(success==false) { 
-					labelSogouKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelSogouKeyRanking.Font = readingFont;
 					labelSogouKeyRanking.Text = text;
 				} else { 
-					labelSogouKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelSogouKeyRanking.Font = doneFont;
 					labelSogouKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("Youdao")) {  //Youdao
 				if(success==false) { 
-					labelYoudaoKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYoudaoKeyRanking.Font = readingFont;
 					labelYoudaoKeyRanking.Text = text;
 				} else { 
-					labelYoudaoKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYoudaoKeyRanking.Font = doneFont;
 					labelYoudaoKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("GoogleEn")) { //Google English
 				if(success==false) { 
-					labelGoogleEnKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleEnKeyRanking.Font = readingFont;
 					labelGoogleEnKeyRanking.Text = text;
 				} else { 
-					labelGoogleEnKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleEnKeyRanking.Font = doneFont;
 					labelGoogleEnKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("GoogleTw")) { //Google Taiwan
 				if(success==false) { 
-					labelGoogleTwKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleTwKeyRanking.Font = readingFont;
 					labelGoogleTwKeyRanking.Text = text;
 				} else { 
-					labelGoogleTwKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleTwKeyRanking.Font = doneFont;
 					labelGoogleTwKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("YahooEn")) { //Yahoo English
 				if(success==false) { 
-					labelYahooEnKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooEnKeyRanking.Font = readingFont;
 					labelYahooEnKeyRanking.Text = text;
 				} else { 
-					labelYahooEnKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooEnKeyRanking.Font = doneFont;
 					labelYahooEnKeyRanking.Text = text;
 				}
 			}
 			if(engine.Equals("YahooTw")) { //Yahoo Taiwan
 				if(success==false) { 
-					labelYahooTwKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooTwKeyRanking.Font = readingFont;
 					labelYahooTwKeyRanking.Text = text;
 				} else { 
-					labelYahooTwKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooTwKeyRanking.Font = doneFont;
 					labelYahooTwKeyRanking.Text = text;
 				}
 			}
@@ -1474,82 +1480,82 @@ namespace JSeoHelper.WinForm {
 				// unchecked ones are shown in bold as "未选择".
 				if(txtKeyGoogle.Checked) { 
 					keyRankingEngineList.Add("Google");
-					labelGoogleKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleKeyRanking.Font = readingFont;
 					labelGoogleKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelGoogleKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleKeyRanking.Font = doneFont;
 					labelGoogleKeyRanking.Text = "未选择";
 				}
 				if(txtKeyBaidu.Checked) { 
 					keyRankingEngineList.Add("Baidu");
-					labelBaiduKeyRanking.Font  = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelBaiduKeyRanking.Font  = readingFont;
 					labelBaiduKeyRanking.Text  = "正在查询第1页";
 				} else { 
-					labelBaiduKeyRanking.Font  = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelBaiduKeyRanking.Font  = doneFont;
 					labelBaiduKeyRanking.Text  = "未选择";
 				}
 				if(txtKeyYahoo.Checked) { 
 					keyRankingEngineList.Add("Yahoo");
-					labelYahooKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooKeyRanking.Font = readingFont;
 					labelYahooKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelYahooKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooKeyRanking.Font = doneFont;
 					labelYahooKeyRanking.Text = "未选择";
 				}
 				if(txtKeyLive.Checked) { 
 					keyRankingEngineList.Add("Live");
-					labelLiveKeyRanking.Font  = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelLiveKeyRanking.Font  = readingFont;
 					labelLiveKeyRanking.Text  = "正在查询第1页";
 				} else { 
-					labelLiveKeyRanking.Font  = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelLiveKeyRanking.Font  = doneFont;
 					labelLiveKeyRanking.Text  = "未选择";
 				}
 				if(txtKeySogou.Checked) { 
 					keyRankingEngineList.Add("Sogou");
-					labelSogouKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelSogouKeyRanking.Font = readingFont;
 					labelSogouKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelSogouKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelSogouKeyRanking.Font = doneFont;
 					labelSogouKeyRanking.Text = "未选择";
 				}
 				if(txtKeyYoudao.Checked) { 
 					keyRankingEngineList.Add("Youdao");
-					labelYoudaoKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYoudaoKeyRanking.Font = readingFont;
 					labelYoudaoKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelYoudaoKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYoudaoKeyRanking.Font = doneFont;
 					labelYoudaoKeyRanking.Text = "未选择";
 				}
 				if(txtKeyGoogleEn.Checked) { 
 					keyRankingEngineList.Add("GoogleEn");
-					labelGoogleEnKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleEnKeyRanking.Font = readingFont;
 					labelGoogleEnKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelGoogleEnKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleEnKeyRanking.Font = doneFont;
 					labelGoogleEnKeyRanking.Text = "未选择";
 				}
 				if(txtKeyGoogleTw.Checked) { 
 					keyRankingEngineList.Add("GoogleTw");
-					labelGoogleTwKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelGoogleTwKeyRanking.Font = readingFont;
 					labelGoogleTwKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelGoogleTwKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelGoogleTwKeyRanking.Font = doneFont;
 					labelGoogleTwKeyRanking.Text = "未选择";
 				}
 				if(txtKeyYahooEn.Checked) { 
 					keyRankingEngineList.Add("YahooEn");
-					labelYahooEnKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooEnKeyRanking.Font = readingFont;
 					labelYahooEnKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelYahooEnKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooEnKeyRanking.Font = doneFont;
 					labelYahooEnKeyRanking.Text = "未选择";
 				}
 				if(txtKeyYahooTw.Checked) { 
 					keyRankingEngineList.Add("YahooTw");
-					labelYahooTwKeyRanking.Font = new Font("宋体",9,FontStyle.Regular,GraphicsUnit.Point,134);
+					labelYahooTwKeyRanking.Font = readingFont;
 					labelYahooTwKeyRanking.Text = "正在查询第1页";
 				} else { 
-					labelYahooTwKeyRanking.Font = new Font("宋体",9,FontStyle.Bold,GraphicsUnit.Point,134);
+					labelYahooTwKeyRanking.Font = doneFont;
 					labelYahooTwKeyRanking.Text = "未选择";
 				}
 
@@ -1567,8 +1573,8 @@ namespace JSeoHelper.WinForm {
 				//存储准备查询的值
 				keyValue	   = txtKeyKey.Text.Trim();
 				urlValue	   = txtKeyUrl.Text.Trim();
-				keyRankBeginPage = txtKeyPageBegin.Text;
-				keyRankEndPage   = txtKeyPageEnd.Text;
+				keyRankBeginPage = txtKeyPageBegin.Value.ToString();
+				keyRankEndPage   = txtKeyPageEnd.Value.ToString();
 
 				// The new site and keyword are saved before the history is reloaded, so they
 				// appear in the drop-down at once.
@@ -1583,9 +1589,9 @@ namespace JSeoHelper.WinForm {
 			}
 		}
 		private void KeyRankingStart() {
-			// The page range is read from the input controls when the thread starts. The text
-			// copies keyRankBeginPage and keyRankEndPage are only passed to the export.
-			krp = new KeyRankingProcess(this,keyRankingEngineList,GeneralUtil.FilterKey(keyValue),txtKeyPageBegin.Value,txtKeyPageEnd.Value,GeneralUtil.FilterDomain(urlValue,false));
+			// The page range is the one captured on the UI thread when the search started; the
+			// export shows the same keyRankBeginPage and keyRankEndPage.
+			krp = new KeyRankingProcess(this,keyRankingEngineList,GeneralUtil.FilterKey(keyValue),Convert.ToInt32(keyRankBeginPage),Convert.ToInt32(keyRankEndPage),GeneralUtil.FilterDomain(urlValue,false));
 			krp.Run();
 		}
 		private void StopKeyRankingThread() {
