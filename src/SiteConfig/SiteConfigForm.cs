@@ -250,8 +250,9 @@ namespace JSeoHelper.SiteConfig
             ArrayList timeList = mon.LoadMonitoringByField(new string[]{"ID"},
                                                             new string[]{"1"},
                                                             "t_monitoring_time");
-            // Falls back to 5 minutes, the control's minimum, when no interval row exists.
-            int monTime = 5;
+            // Falls back to 10 minutes, the interval the monitor window uses, when no interval row
+            // exists.
+            int monTime = 10;
             if (timeList.Count > 0)
             {
                 Hashtable time = (Hashtable)timeList[0];
@@ -282,6 +283,7 @@ namespace JSeoHelper.SiteConfig
         {
             AddSiteForm addSiteForm = new AddSiteForm(this);
             addSiteForm.ShowDialog();
+            addSiteForm.Dispose();
         }
 
 
@@ -417,8 +419,7 @@ namespace JSeoHelper.SiteConfig
             }
             else
             {
-                // Without a stored row this falls back to 10, while the form's own load falls back
-                // to 5.
+                // Without a stored row this falls back to 10, as the form's own load does.
                 floatForm.refreshTime = 10;
             }
             // Runs only after siteList and refreshTime are set, because it reads both.
@@ -459,6 +460,7 @@ namespace JSeoHelper.SiteConfig
             string siteUrl = ListViewUtil.GetCellTextInListView(this.siteListView, 1);
             EditSiteForm editSiteForm = new EditSiteForm(this, id, siteName, siteUrl);
             editSiteForm.ShowDialog();
+            editSiteForm.Dispose();
         }
 
         /// <summary>
