@@ -841,9 +841,8 @@ namespace JSeoHelper.WinForm
 				}
 				catch(Exception exception)
 				{
-					// Read errors go only to the console; a window application shows the user
-					// nothing.
-					Console.WriteLine(exception.Message);
+					// The list keeps only the lines read before the error, so the user is told.
+					GeneralUtil.ShowInformationMessage(this, "信息提示", "导入文件失败：" + exception.Message);
 				}
 				finally
 				{
@@ -927,7 +926,7 @@ namespace JSeoHelper.WinForm
 				}
 				catch(Exception exception)
 				{
-					Console.WriteLine(exception.Message);
+					GeneralUtil.ShowInformationMessage(this, "信息提示", "导入文件失败：" + exception.Message);
 				}
 				finally
 				{
@@ -966,7 +965,8 @@ namespace JSeoHelper.WinForm
 			AccessOperate access = new AccessOperate(path, this.txtPassword.Text);
 			ArrayList tableList = access.GetTables();
 
-			// If the file has no tables, the table list and its selection are left as they were.
+			// If the file has no tables, or they cannot be read, the lists are emptied so that no
+			// table of the previous database stays selected.
 			if(tableList.Count > 0)
 			{
 				//初始化表名选项
@@ -978,6 +978,12 @@ namespace JSeoHelper.WinForm
 
 				// Setting SelectedIndex raises SelectedIndexChanged, which loads that table's columns.
 				this.txtDatabaseTable.SelectedIndex = 0;
+			}
+			else
+			{
+				this.txtDatabaseTable.Items.Clear();
+				this.txtDatabaseField.Items.Clear();
+				this.txtDatabaseKeyField.Items.Clear();
 			}
 		}
 
@@ -1107,9 +1113,9 @@ namespace JSeoHelper.WinForm
 			{
 				if (this.fakeOriginalThread.IsAlive)
 				{
-					// Thread.Abort raises ThreadAbortException inside the worker wherever it is,
-					// so a rewrite cut short by closing the form can leave some rows of the table
-					// updated and others not.
+					// The rewrite itself runs on the UI thread through Invoke, in one transaction,
+					// so a close cannot come while rows are updated; the worker is aborted while it
+					// waits to start the rewrite or to report its end.
 					this.fakeOriginalThread.Abort();
 				}
 			}
