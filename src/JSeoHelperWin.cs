@@ -263,9 +263,9 @@ namespace JSeoHelper
 
         private void onlineTimer_Tick(object sender, EventArgs e)
         {
-            // This runs synchronously on the UI thread once every 3600000 ms (1 hour); the
-            // response is not used.
-            WebUtil.GetHtml(softSiteUrl + "soft_info/online.php", Encoding.GetEncoding("GBK"));    //请求服务器在线统计
+            // Once every 3600000 ms (1 hour) the request is sent from a thread-pool thread, so a
+            // slow server does not freeze the window; the response is not used.
+            ThreadPool.QueueUserWorkItem(delegate { WebUtil.GetHtml(softSiteUrl + "soft_info/online.php", Encoding.GetEncoding("GBK")); });    //请求服务器在线统计
         }
         #endregion
 
