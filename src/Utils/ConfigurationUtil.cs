@@ -28,9 +28,10 @@ namespace JSeoHelper.Utils
 				XmlElement rootNode = (XmlElement)doc.SelectSingleNode("//KeyRanking");
 				//读取子节点-0
 				XmlElement childNode0 = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
-				// The changes below stay in memory; the config file is only read.
+				// Before's Url is written back as it was read, and the History entry appended below
+				// is removed again, so the saved config keeps the user's values.
 				string value = childNode0.GetAttribute("Url");
-				childNode0.SetAttribute("Url","cccc");
+				childNode0.SetAttribute("Url",value);
 				Console.WriteLine(value);
 				//读取子节点-1
 				XmlElement childNode1 = (XmlElement)doc.SelectSingleNode("//KeyRanking//History");
@@ -52,6 +53,7 @@ namespace JSeoHelper.Utils
 						}
 					}
 				}
+				doc.Save(ConfigFile);
 			}			
 			finally
 			{
