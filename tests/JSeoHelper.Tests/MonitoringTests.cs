@@ -45,13 +45,7 @@ namespace JSeoHelper.Tests
         [Fact]
         public void TheFloatWindowShowsItsReverseLinkTabAndItsAdLineWhateverTheFontScale()
         {
-            Hashtable site = new Hashtable();
-            site.Add("SiteName", "茶园网");
-            site.Add("SiteUrl", "http://www.chayuan.example/");
-            new MonitoringOperate().AddMonitoring(site);
-            FloatForm floatForm = new FloatForm(FormDriver.MainWindow, FormDriver.MainWindow.floatAdList);
-            floatForm.Show();
-            Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(floatForm, "loadPanel").Visible));
+            FloatForm floatForm = ShowFloatWindowOnChayuan();
             Control mainPanel = FormDriver.Find<Control>(floatForm, "mainPanel");
             foreach (string name in new[] { "labelReverseLink", "labAdText" })
             {
@@ -68,14 +62,8 @@ namespace JSeoHelper.Tests
         [Fact]
         public void LateRecordCountsAreNotShownUnderTheReverseLinkTab()
         {
-            Hashtable site = new Hashtable();
-            site.Add("SiteName", "茶园网");
-            site.Add("SiteUrl", "http://www.chayuan.example/");
-            new MonitoringOperate().AddMonitoring(site);
-            FloatForm floatForm = new FloatForm(FormDriver.MainWindow, FormDriver.MainWindow.floatAdList);
-            floatForm.Show();
+            FloatForm floatForm = ShowFloatWindowOnChayuan();
             Func<bool> loaded = () => !FormDriver.Find<Control>(floatForm, "loadPanel").Visible;
-            Assert.True(FormDriver.WaitUntil(loaded));
             Click(floatForm, "labelRecord_Click");
             Click(floatForm, "labelReverseLink_Click");
             string[] labels = { "baiduLabel", "googleLabel", "yahooLabel", "liveLabel", "sogouLabel", "youdaoLabel" };
@@ -88,6 +76,19 @@ namespace JSeoHelper.Tests
             Assert.DoesNotContain("7", shown);
             Assert.All(labels, name => Assert.Equal("4", FormDriver.Find<Control>(floatForm, name).Text));
             floatForm.Close();
+        }
+
+        /// <summary>茶园网 stored as the one monitored site, the float window shown and its first refresh done</summary>
+        private static FloatForm ShowFloatWindowOnChayuan()
+        {
+            Hashtable site = new Hashtable();
+            site.Add("SiteName", "茶园网");
+            site.Add("SiteUrl", "http://www.chayuan.example/");
+            new MonitoringOperate().AddMonitoring(site);
+            FloatForm floatForm = new FloatForm(FormDriver.MainWindow, FormDriver.MainWindow.floatAdList);
+            floatForm.Show();
+            Assert.True(FormDriver.WaitUntil(() => !FormDriver.Find<Control>(floatForm, "loadPanel").Visible));
+            return floatForm;
         }
 
         private static void Click(FloatForm floatForm, string handler)
