@@ -170,10 +170,10 @@ namespace JSeoHelper.Utils
             {
                 domain = domain.Substring(0, domain.Length - 1);
             }
-            string pru = MatchString(@".*?://", domain);
-            if (!"".Equals(pru))
+            string protocol = MatchString(@".*?://", domain);
+            if (!"".Equals(protocol))
             {
-                domain = ReplaceString(pru, domain, "");
+                domain = ReplaceString(protocol, domain, "");
             }
             if (domain.EndsWith("/"))
             {
