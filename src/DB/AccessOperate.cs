@@ -265,29 +265,29 @@ namespace JSeoHelper.DB
             // conversions can give either result.
             foreach (DictionaryEntry de in convertSel)
             {
-                String sin = (String)de.Key;
+                String conversion = (String)de.Key;
                 String val = (String)de.Value;
-                if (sin.Trim().Equals("StoT") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("StoT") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.ToTChinese(str);
                 }
-                if (sin.Trim().Equals("TtoS") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("TtoS") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.ToSChinese(str);
                 }
-                if (sin.Trim().Equals("ToFXZ") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("ToFXZ") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.ToFXZ(str);
                 }
-                if (sin.Trim().Equals("ToPY") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("ToPY") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.Convert(str,true);
                 }
-                if (sin.Trim().Equals("ToSBC") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("ToSBC") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.ToSBC(str);
                 }
-                if (sin.Trim().Equals("ToDBC") && (val.Trim().Equals("1")))
+                if (conversion.Trim().Equals("ToDBC") && (val.Trim().Equals("1")))
                 {
                     str = FontConvert.ToDBC(str);
                 }
