@@ -27,14 +27,14 @@ namespace JSeoHelper.Utils
 				//读取根节点
 				XmlElement rootNode = (XmlElement)doc.SelectSingleNode("//KeyRanking");
 				//读取子节点-0
-				XmlElement childNode0 = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
+				XmlElement beforeNode = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
 				// Before's Url is written back as it was read, and the History entry appended below
 				// is removed again, so the saved config keeps the user's values.
-				string value = childNode0.GetAttribute("Url");
-				childNode0.SetAttribute("Url",value);
+				string value = beforeNode.GetAttribute("Url");
+				beforeNode.SetAttribute("Url",value);
 				Console.WriteLine(value);
 				//读取子节点-1
-				XmlElement childNode1 = (XmlElement)doc.SelectSingleNode("//KeyRanking//History");
+				XmlElement historyNode = (XmlElement)doc.SelectSingleNode("//KeyRanking//History");
 				//往根节点追加节点
 				XmlElement childAppendNode = doc.CreateElement("","History","");
 				childAppendNode.SetAttribute("Url","c12121");
@@ -75,11 +75,11 @@ namespace JSeoHelper.Utils
 				doc.Load(ConfigFile);
 
 				//读取子节点
-				XmlElement childNode0 = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
-				if(null != childNode0)
+				XmlElement beforeNode = (XmlElement)doc.SelectSingleNode("//KeyRanking//Before");
+				if(null != beforeNode)
 				{
-					retTable.Add("Url",childNode0.GetAttribute("Url"));
-					retTable.Add("Key",childNode0.GetAttribute("Key"));
+					retTable.Add("Url",beforeNode.GetAttribute("Url"));
+					retTable.Add("Key",beforeNode.GetAttribute("Key"));
 				}
 				else
 				{
