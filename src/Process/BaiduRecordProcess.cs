@@ -91,15 +91,15 @@ namespace JSeoHelper.Process
                 // Worked example: a count of 45 gives 45 / 20 = 2 full pages plus a remainder of
                 // 5, so this rounds up to 3 pages; a count of 0 gives 0 pages. The divisor matches
                 // rn=20 in the query.
-                int temPageint = Convert.ToInt32( Convert.ToInt32( strValue) /20);
-                int temPageRemainder = Convert.ToInt32(Convert.ToInt32(strValue) % 20);
-                if (temPageRemainder > 0)
+                int totalPage = Convert.ToInt32( Convert.ToInt32( strValue) /20);
+                int remainder = Convert.ToInt32(Convert.ToInt32(strValue) % 20);
+                if (remainder > 0)
                 {
-                    temPageint++;
+                    totalPage++;
                 }
 
             //add 记录页数信息
-            allHashtable.Add("TotalPage", temPageint);
+            allHashtable.Add("TotalPage", totalPage);
 
             // The form receives this table twice: first with only the totals, so it can show the
             // count before the hits are parsed, then again below with "PageContent" added.

@@ -103,15 +103,15 @@ namespace JSeoHelper.Process
             RecordNum = RecordNum.Trim().Replace(",", "");
             ht.Add("TotalRecord", RecordNum);
 
-            int num1 = Convert.ToInt32(RecordNum) / 20;
-            int num2 = Convert.ToInt32(RecordNum) % 20;
+            int totalPage = Convert.ToInt32(RecordNum) / 20;
+            int remainder = Convert.ToInt32(RecordNum) % 20;
 
-            if (num2 > 0)
+            if (remainder > 0)
             {
-                num1 = num1 + 1;
+                totalPage = totalPage + 1;
             }
 
-            ht.Add("TotalPage", num1);
+            ht.Add("TotalPage", totalPage);
             googleRecordForm.Invoke(googleRecordForm.m_DelegateGoogleRecordAddRow, new object[] { ht });
             ArrayList pc = new ArrayList();
             pattern = "<li class=g><span class=\"f std\">(.*?)</span> - <h3 class=r><a href=\"(.*?)\"";
