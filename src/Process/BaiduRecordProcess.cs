@@ -91,8 +91,8 @@ namespace JSeoHelper.Process
                 // Worked example: a count of 45 gives 45 / 20 = 2 full pages plus a remainder of
                 // 5, so this rounds up to 3 pages; a count of 0 gives 0 pages. The divisor matches
                 // rn=20 in the query.
-                int totalPage = Convert.ToInt32( Convert.ToInt32( strValue) /20);
-                int remainder = Convert.ToInt32(Convert.ToInt32(strValue) % 20);
+                int totalPage = Convert.ToInt32(strValue) / 20;
+                int remainder = Convert.ToInt32(strValue) % 20;
                 if (remainder > 0)
                 {
                     totalPage++;

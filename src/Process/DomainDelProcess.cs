@@ -65,7 +65,7 @@ namespace JSeoHelper.Process
 			ArrayList tempList = new ArrayList();
 			for(int i=0;i<split.Length;i++)
 			{
-				string tempStr = System.Convert.ToString(split[i]);
+				string tempStr = split[i];
 				tempStr = tempStr.Replace("[","");
 				tempStr = tempStr.Replace("]","");
 				tempList.Add(tempStr);
