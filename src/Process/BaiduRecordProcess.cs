@@ -108,10 +108,10 @@ namespace JSeoHelper.Process
 
             //每页 的记录
             ArrayList arrayList = new ArrayList();
-            string someRecords = "";
-            string someutl = "";
-            string sometitle = "";
-            string somecontent = "";
+            string fastPhoto = "";
+            string recordUrl = "";
+            string recordTitle = "";
+            string recordContent = "";
             Hashtable hashtable;
 
             pattern = @"<tr><td class=f><a href=""(.*?)"" target="".*?""><font size=""3"">(.*?)</font></a>";
@@ -124,16 +124,16 @@ namespace JSeoHelper.Process
             mc = reg.Matches(html);
             foreach (Match m in mc)
             {
-                someRecords = m.Groups[4].ToString();
-                someutl = m.Groups[1].ToString();
-                sometitle = m.Groups[2].ToString();
-                somecontent = m.Groups[3].ToString();
+                fastPhoto = m.Groups[4].ToString();
+                recordUrl = m.Groups[1].ToString();
+                recordTitle = m.Groups[2].ToString();
+                recordContent = m.Groups[3].ToString();
 
                 hashtable = new Hashtable();
-                hashtable.Add("FastPhoto", someRecords);
-                hashtable.Add("RecordUrl", someutl);
-                hashtable.Add("RecordTitle", sometitle);
-                hashtable.Add("RecordContent", somecontent);
+                hashtable.Add("FastPhoto", fastPhoto);
+                hashtable.Add("RecordUrl", recordUrl);
+                hashtable.Add("RecordTitle", recordTitle);
+                hashtable.Add("RecordContent", recordContent);
                 arrayList.Add(hashtable);
             }
 
@@ -172,10 +172,10 @@ namespace JSeoHelper.Process
 
             //每页 的记录
             ArrayList arrayList = new ArrayList();
-            string someRecords = "";
-            string someutl = "";
-            string sometitle = "";
-            string somecontent = "";
+            string fastPhoto = "";
+            string recordUrl = "";
+            string recordTitle = "";
+            string recordContent = "";
             Hashtable hashtable;
 
             pattern = @"<tr><td class=f><a href=""(.*?)"" target="".*?""><font size=""3"">(.*?)</font></a>";
@@ -186,16 +186,16 @@ namespace JSeoHelper.Process
             mc = reg.Matches(html);
             foreach (Match m in mc)
             {
-                someRecords = m.Groups[4].ToString();
-                someutl = m.Groups[1].ToString();
-                sometitle = m.Groups[2].ToString();
-                somecontent = m.Groups[3].ToString();
+                fastPhoto = m.Groups[4].ToString();
+                recordUrl = m.Groups[1].ToString();
+                recordTitle = m.Groups[2].ToString();
+                recordContent = m.Groups[3].ToString();
 
                 hashtable = new Hashtable();
-                hashtable.Add("FastPhoto", someRecords);
-                hashtable.Add("RecordUrl", someutl);
-                hashtable.Add("RecordTitle", sometitle);
-                hashtable.Add("RecordContent", somecontent);
+                hashtable.Add("FastPhoto", fastPhoto);
+                hashtable.Add("RecordUrl", recordUrl);
+                hashtable.Add("RecordTitle", recordTitle);
+                hashtable.Add("RecordContent", recordContent);
                 arrayList.Add(hashtable);
             }
 
