@@ -125,11 +125,11 @@ namespace JSeoHelper.Process {
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
             // Only the first match is kept. Later ones are skipped by the break.
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             // No match, or a blank capture, is reported as "0" rather than left empty.
@@ -168,11 +168,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -204,11 +204,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -240,11 +240,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -276,11 +276,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -352,11 +352,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             // The fallback runs only when the first pattern found nothing. It falls to "0" only if
@@ -366,11 +366,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
                 
@@ -407,11 +407,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -419,11 +419,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
 
@@ -460,11 +460,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -472,11 +472,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
 
@@ -513,11 +513,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -525,11 +525,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
 
@@ -565,11 +565,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -577,11 +577,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
 
@@ -618,11 +618,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (result.Trim().Equals("")) {
@@ -631,11 +631,11 @@ namespace JSeoHelper.Process {
                 i = 0;
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
 
@@ -719,11 +719,11 @@ namespace JSeoHelper.Process {
             string html = WebUtil.GetHtml(sUrl, System.Text.Encoding.UTF8);
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if ("".Equals(result)) {
@@ -753,11 +753,11 @@ namespace JSeoHelper.Process {
             string html = WebUtil.GetHtml(sUrl, System.Text.Encoding.GetEncoding ("GBK"));
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if ("".Equals(result)) {
@@ -785,11 +785,11 @@ namespace JSeoHelper.Process {
 
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if ("".Equals(result)) {
@@ -856,11 +856,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             // Unlike the Baidu panel workers, trimming and separator removal apply only to a
@@ -892,11 +892,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -911,11 +911,11 @@ namespace JSeoHelper.Process {
                     i = 0;
                     reg = new Regex(exp, RegexOptions.IgnoreCase);
                     mc = reg.Matches(html);
-                    foreach (Match math in mc) {
+                    foreach (Match match in mc) {
                         if (i > 0) {
                             break;
                         }
-                        result = math.Groups[1].ToString();
+                        result = match.Groups[1].ToString();
                         i++;
                     }
                     result = result.Trim().Replace(",", "");
@@ -945,11 +945,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -980,11 +980,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1014,11 +1014,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1049,11 +1049,11 @@ namespace JSeoHelper.Process {
             string result = "";
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1121,11 +1121,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1157,11 +1157,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1171,11 +1171,11 @@ namespace JSeoHelper.Process {
                 exp = "<b>网页</b></div><p>.*?共有 <b>(.*?)</b> 项链接到 <b>.*?</b> 的查询结果";
                 reg = new Regex(exp, RegexOptions.IgnoreCase);
                 mc = reg.Matches(html);
-                foreach (Match math in mc) {
+                foreach (Match match in mc) {
                     if (i > 0) {
                         break;
                     }
-                    result = math.Groups[1].ToString();
+                    result = match.Groups[1].ToString();
                     i++;
                 }
                 result = result.Trim().Replace(",", "");
@@ -1206,11 +1206,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1241,11 +1241,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1276,11 +1276,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
@@ -1311,11 +1311,11 @@ namespace JSeoHelper.Process {
             Regex reg;
             reg = new Regex(exp, RegexOptions.IgnoreCase);
             MatchCollection mc = reg.Matches(html);
-            foreach (Match math in mc) {
+            foreach (Match match in mc) {
                 if (i > 0) {
                     break;
                 }
-                result = math.Groups[1].ToString();
+                result = match.Groups[1].ToString();
                 i++;
             }
             if (!"".Equals(result)) {
