@@ -354,9 +354,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3 class=r>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Google搜索头部
                     if (!"".Equals(value))
@@ -457,9 +457,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<td class=f>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Baidu搜索头部
                     if (!"".Equals(value))
@@ -557,9 +557,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Yahoo搜索头部
                     if (!"".Equals(value))
@@ -643,9 +643,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Live搜索头部
                     if (!"".Equals(value))
@@ -730,9 +730,9 @@ namespace JSeoHelper.Process
                     // This test looks for a marker that the outer pattern does not require. Only
                     // headings that contain "<!--awbg" are counted or checked against domain.
                     Regex re = new Regex(@"<!--awbg", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Sogou搜索头部
                     if (!"".Equals(value))
@@ -816,9 +816,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<nobr>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Youdao搜索头部
                     if (!"".Equals(value))
@@ -901,9 +901,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3 class=r>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Google搜索头部
                     if (!"".Equals(value))
@@ -986,9 +986,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3 class=r>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Google搜索头部
                     if (!"".Equals(value))
@@ -1073,9 +1073,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Yahoo搜索头部
                     if (!"".Equals(value))
@@ -1160,9 +1160,9 @@ namespace JSeoHelper.Process
                     string temp = urlMatch.Groups[0].ToString();
 
                     Regex re = new Regex(@"<h3>", RegexOptions.IgnoreCase);
-                    Match regex1 = re.Match(temp);
+                    Match headMatch = re.Match(temp);
 
-                    string value = regex1.Value;
+                    string value = headMatch.Value;
 
                     //验证获取的文本是否存在Yahoo搜索头部
                     if (!"".Equals(value))
