@@ -46,7 +46,7 @@ namespace JSeoHelper.Process
         //引擎个数
         private int engineLength = 0;
 
-        //当前关键词
+        //已开始查询的关键词数
         private int counts = 0;
 
         //完成数
