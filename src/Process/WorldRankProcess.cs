@@ -250,8 +250,8 @@ namespace JSeoHelper.Process
 
             // Holds EngineName, SiteNum and LinkNum. Hashtable.Add throws on a duplicate key, so
             // each key is added only once.
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Google");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Google");
 
             strUrl = "http://www.google.cn/search?hl=zh-CN&q=site:" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.GetEncoding("GBK"));
@@ -288,7 +288,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             //外链
             recordIndex = 0;
@@ -325,7 +325,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
         private void BaiduRecord()
         {
@@ -342,8 +342,8 @@ namespace JSeoHelper.Process
             string siteRankNum = "";
             string linkRankNum = "";
 
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Baidu");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Baidu");
 
             strUrl = "http://www.baidu.com/s?wd=site:" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.GetEncoding("GBK"));
@@ -377,7 +377,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             recordIndex = 0;
             siteRegStr = @"百度一下，找到相关网页[.]?(.*?)篇";
@@ -415,7 +415,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
         private void YahooRecord()
         {
@@ -430,8 +430,8 @@ namespace JSeoHelper.Process
             string siteRankNum = "";
             string linkRankNum = "";
 
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Yahoo");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Yahoo");
 
             strUrl = "http://sitemap.cn.yahoo.com/search?p=" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.UTF8);
@@ -465,7 +465,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             recordIndex = 0;
             siteRegStr = "链向该地址的网页： 共 <strong>(.*?)</strong> 条";
@@ -503,7 +503,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
         private void LiveRecord()
         {
@@ -518,8 +518,8 @@ namespace JSeoHelper.Process
             string siteRankNum = "";
             string linkRankNum = "";
 
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Live");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Live");
 
             strUrl = "http://cnweb.search.live.com/results.aspx?go=&form=QBLH&q=site:" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.UTF8);
@@ -553,7 +553,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             recordIndex = 0;
             // Both Live queries share one pattern; only the site: or link: prefix in the query
@@ -591,7 +591,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
         private void SogouRecord()
         {
@@ -606,8 +606,8 @@ namespace JSeoHelper.Process
             string siteRankNum = "";
             string linkRankNum = "";
 
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Sogou");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Sogou");
 
             strUrl = "http://www.sogou.com/web?query=site:" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.GetEncoding("GBK"));
@@ -641,7 +641,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             recordIndex = 0;
             // Both Sogou queries use the same pattern; the query prefix alone decides which count
@@ -679,7 +679,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
         private void YoudaoRecord()
         {
@@ -696,8 +696,8 @@ namespace JSeoHelper.Process
             string siteRankNum = "";
             string linkRankNum = "";
 
-            Hashtable hasTable = new Hashtable();
-            hasTable.Add("EngineName", "Youdao");
+            Hashtable hashTable = new Hashtable();
+            hashTable.Add("EngineName", "Youdao");
 
             strUrl = "http://www.youdao.com/search?ue=utf8&keyfrom=web.index&q=site:" + url;
             html = WebUtil.GetHtml(strUrl, System.Text.Encoding.UTF8);
@@ -731,7 +731,7 @@ namespace JSeoHelper.Process
                     siteRankNum = "0";
                 }
             }
-            hasTable.Add("SiteNum", siteRankNum);
+            hashTable.Add("SiteNum", siteRankNum);
 
             recordIndex = 0;
             siteRegStr = @"<!-- RESULT_NO=(.*?) DURATION=.*?-->";
@@ -767,7 +767,7 @@ namespace JSeoHelper.Process
                     linkRankNum = "0";
                 }
             }
-            hasTable.Add("LinkNum", linkRankNum);
+            hashTable.Add("LinkNum", linkRankNum);
         }
     }
 }
