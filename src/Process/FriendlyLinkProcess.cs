@@ -27,9 +27,8 @@ namespace JSeoHelper.Process
 			urls.Clear();
 
 			ArrayList temp = GeneralUtil.GetUrlInPage(checkUrl);
-			foreach(object temp1 in temp)
+			foreach(string temp2 in temp)
 			{
-				string temp2 = (string)temp1;
 				// Links that contain the checked site itself, or that match IsExistSuffix, are
 				// dropped.
 				if(!temp2.Contains(checkUrl) && !GeneralUtil.IsExistSuffix(temp2))
@@ -163,7 +162,6 @@ namespace JSeoHelper.Process
 		private void PRGet(string url)
 		{
 			int pr = new GooglePR().GetGooglePR(url);
-			Hashtable tempTable = new Hashtable();
 
 			// Any -1 result from GetGooglePR is shown as PR 0.
 			if(pr == -1)
@@ -271,7 +269,6 @@ namespace JSeoHelper.Process
 
 			int finds = 0;
 			string result = "";
-			finds = 0;
 
 			pattern = @"百度一下，找到相关网页[约]?(?:<b>)?(.*?)(?:</b>)?篇";
 
