@@ -26,14 +26,14 @@ namespace JSeoHelper.Process
 			// links.
 			urls.Clear();
 
-			ArrayList temp = GeneralUtil.GetUrlInPage(checkUrl);
-			foreach(string temp2 in temp)
+			ArrayList pageUrls = GeneralUtil.GetUrlInPage(checkUrl);
+			foreach(string link in pageUrls)
 			{
 				// Links that contain the checked site itself, or that match IsExistSuffix, are
 				// dropped.
-				if(!temp2.Contains(checkUrl) && !GeneralUtil.IsExistSuffix(temp2))
+				if(!link.Contains(checkUrl) && !GeneralUtil.IsExistSuffix(link))
 				{
-					urls.Add(temp2);
+					urls.Add(link);
 				}
 			}
 
@@ -130,20 +130,20 @@ namespace JSeoHelper.Process
 			// When there are several matches, the last one wins.
 			while(m.Success)
 			{
-				string tempStr1 = Convert.ToString(m.Groups[1]);
-				string tempStr2 = Convert.ToString(m.Groups[2]);
+				string href = Convert.ToString(m.Groups[1]);
+				string linkText = Convert.ToString(m.Groups[2]);
 				
-				if(tempStr2.Contains("<img"))
+				if(linkText.Contains("<img"))
 				{
-					tempStr2 = "图片链接";
+					linkText = "图片链接";
 				}
 				else
 				{
-					tempStr2 = GeneralUtil.FilterAllHTML(tempStr2);
+					linkText = GeneralUtil.FilterAllHTML(linkText);
 				}
 
-				retStr[0] = tempStr1;
-				retStr[1] = tempStr2;
+				retStr[0] = href;
+				retStr[1] = linkText;
 				m=m.NextMatch();
 			}
 			return retStr;
@@ -389,10 +389,10 @@ namespace JSeoHelper.Process
 			{
 				domain = domain.Substring(0, domain.Length-1);
 			}
-			string pru = GeneralUtil.MatchString(@".*?://",domain);
-			if(!"".Equals(pru))
+			string scheme = GeneralUtil.MatchString(@".*?://",domain);
+			if(!"".Equals(scheme))
 			{
-				domain = GeneralUtil.ReplaceString(pru,domain,"");
+				domain = GeneralUtil.ReplaceString(scheme,domain,"");
 			}
 			if(domain.EndsWith("/"))
 			{
