@@ -91,15 +91,15 @@ namespace JSeoHelper.Process
                 // Worked example: a count of 45 gives 45 / 20 = 2 full pages plus a remainder of
                 // 5, so this rounds up to 3 pages; a count of 0 gives 0 pages. The divisor matches
                 // rn=20 in the query.
-                int temPageint = Convert.ToInt32( Convert.ToInt32( strValue) /20);
-                int temPageRemainder = Convert.ToInt32(Convert.ToInt32(strValue) % 20);
-                if (temPageRemainder > 0)
+                int totalPage = Convert.ToInt32(strValue) / 20;
+                int remainder = Convert.ToInt32(strValue) % 20;
+                if (remainder > 0)
                 {
-                    temPageint++;
+                    totalPage++;
                 }
 
             //add 记录页数信息
-            allHashtable.Add("TotalPage", temPageint);
+            allHashtable.Add("TotalPage", totalPage);
 
             // The form receives this table twice: first with only the totals, so it can show the
             // count before the hits are parsed, then again below with "PageContent" added.
@@ -108,10 +108,10 @@ namespace JSeoHelper.Process
 
             //每页 的记录
             ArrayList arrayList = new ArrayList();
-            string someRecords = "";
-            string someutl = "";
-            string sometitle = "";
-            string somecontent = "";
+            string fastPhoto = "";
+            string recordUrl = "";
+            string recordTitle = "";
+            string recordContent = "";
             Hashtable hashtable;
 
             pattern = @"<tr><td class=f><a href=""(.*?)"" target="".*?""><font size=""3"">(.*?)</font></a>";
@@ -124,16 +124,16 @@ namespace JSeoHelper.Process
             mc = reg.Matches(html);
             foreach (Match m in mc)
             {
-                someRecords = m.Groups[4].ToString();
-                someutl = m.Groups[1].ToString();
-                sometitle = m.Groups[2].ToString();
-                somecontent = m.Groups[3].ToString();
+                fastPhoto = m.Groups[4].ToString();
+                recordUrl = m.Groups[1].ToString();
+                recordTitle = m.Groups[2].ToString();
+                recordContent = m.Groups[3].ToString();
 
                 hashtable = new Hashtable();
-                hashtable.Add("FastPhoto", someRecords);
-                hashtable.Add("RecordUrl", someutl);
-                hashtable.Add("RecordTitle", sometitle);
-                hashtable.Add("RecordContent", somecontent);
+                hashtable.Add("FastPhoto", fastPhoto);
+                hashtable.Add("RecordUrl", recordUrl);
+                hashtable.Add("RecordTitle", recordTitle);
+                hashtable.Add("RecordContent", recordContent);
                 arrayList.Add(hashtable);
             }
 
@@ -172,10 +172,10 @@ namespace JSeoHelper.Process
 
             //每页 的记录
             ArrayList arrayList = new ArrayList();
-            string someRecords = "";
-            string someutl = "";
-            string sometitle = "";
-            string somecontent = "";
+            string fastPhoto = "";
+            string recordUrl = "";
+            string recordTitle = "";
+            string recordContent = "";
             Hashtable hashtable;
 
             pattern = @"<tr><td class=f><a href=""(.*?)"" target="".*?""><font size=""3"">(.*?)</font></a>";
@@ -186,16 +186,16 @@ namespace JSeoHelper.Process
             mc = reg.Matches(html);
             foreach (Match m in mc)
             {
-                someRecords = m.Groups[4].ToString();
-                someutl = m.Groups[1].ToString();
-                sometitle = m.Groups[2].ToString();
-                somecontent = m.Groups[3].ToString();
+                fastPhoto = m.Groups[4].ToString();
+                recordUrl = m.Groups[1].ToString();
+                recordTitle = m.Groups[2].ToString();
+                recordContent = m.Groups[3].ToString();
 
                 hashtable = new Hashtable();
-                hashtable.Add("FastPhoto", someRecords);
-                hashtable.Add("RecordUrl", someutl);
-                hashtable.Add("RecordTitle", sometitle);
-                hashtable.Add("RecordContent", somecontent);
+                hashtable.Add("FastPhoto", fastPhoto);
+                hashtable.Add("RecordUrl", recordUrl);
+                hashtable.Add("RecordTitle", recordTitle);
+                hashtable.Add("RecordContent", recordContent);
                 arrayList.Add(hashtable);
             }
 
