@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace JSeoHelper.WinForm
 {
-    //更新服务器域名数进度
+    //更新关键字排名
     public delegate void DelegateUpdateRanking(Hashtable rankingHash);
     //更新关键字
     public delegate void DelegateUpdateRankingKey(string keyStr);
@@ -12,6 +12,6 @@ namespace JSeoHelper.WinForm
     public delegate void DelegateShowServerDomainResult(ArrayList list, string serverInfo);
     //停止刷新
     public delegate void DelegateStopServerDomainThread();
-    //显示域名进度条
+    //显示关键字排名进度条
     public delegate void DelegateShowKeyPanel();
 }
