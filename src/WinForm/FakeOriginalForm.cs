@@ -1052,15 +1052,15 @@ namespace JSeoHelper.WinForm
 		private void txtDatabaseTable_TextChanged(object sender, System.EventArgs e)
 		{
 			AccessOperate access = new AccessOperate(this.txtDatabasePath.Text.Trim(), this.txtPassword.Text);
-			ArrayList filedList = access.GetFieldsByTable(this.txtDatabaseTable.Text);
-			if(filedList.Count > 0)
+			ArrayList fieldList = access.GetFieldsByTable(this.txtDatabaseTable.Text);
+			if(fieldList.Count > 0)
 			{
 				this.txtDatabaseField.Items.Clear();
 				this.txtDatabaseKeyField.Items.Clear();
-				foreach(object filed in filedList)
+				foreach(object field in fieldList)
 				{
-					this.txtDatabaseField.Items.Add(filed);
-					this.txtDatabaseKeyField.Items.Add(filed);
+					this.txtDatabaseField.Items.Add(field);
+					this.txtDatabaseKeyField.Items.Add(field);
 				}
 
 				// Both combo boxes default to the first column, so by default the key column and
