@@ -236,16 +236,16 @@ namespace JSeoHelper.WinForm
 
 				for (int i = 0; i < pageContent.Count; i++ )
 				{
-					Hashtable tempHt = (Hashtable)pageContent[i];
+					Hashtable recordHash = (Hashtable)pageContent[i];
 					row = new XPTable.Models.Row();
-					cell = new XPTable.Models.Cell(Convert.ToString(tempHt["RecordUrl"]));
+					cell = new XPTable.Models.Cell(Convert.ToString(recordHash["RecordUrl"]));
 					row.Cells.Add(cell);
-					cell = new XPTable.Models.Cell(Convert.ToString(tempHt["RecordTitle"]));
+					cell = new XPTable.Models.Cell(Convert.ToString(recordHash["RecordTitle"]));
 					row.Cells.Add(cell);
-					cell = new XPTable.Models.Cell(Convert.ToString(tempHt["RecordContent"]));
+					cell = new XPTable.Models.Cell(Convert.ToString(recordHash["RecordContent"]));
 					row.Cells.Add(cell);
 					// The fourth column, headed as the record date, is filled from FastPhoto.
-					cell = new XPTable.Models.Cell(Convert.ToString(tempHt["FastPhoto"]));
+					cell = new XPTable.Models.Cell(Convert.ToString(recordHash["FastPhoto"]));
 					row.Cells.Add(cell);
 					row.Alignment = XPTable.Models.RowAlignment.Center;
 					this.tableModel.Rows.Add(row);

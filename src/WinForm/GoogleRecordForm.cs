@@ -242,24 +242,24 @@ namespace JSeoHelper.WinForm
 				Cell cell = null;
 				// The row branch expects PageContent to hold an ArrayList of Hashtables, one per
 				// page found.
-				ArrayList al = (ArrayList)ht["PageContent"];
-				for (int i = 0; i < al.Count; i++) {
-					Hashtable ht2 = (Hashtable)al[i];
+				ArrayList pageContent = (ArrayList)ht["PageContent"];
+				for (int i = 0; i < pageContent.Count; i++) {
+					Hashtable recordHash = (Hashtable)pageContent[i];
 					
 					row = new Row();
 	                
-					cell = new Cell(Convert.ToString(ht2["RecordUrl"]));
+					cell = new Cell(Convert.ToString(recordHash["RecordUrl"]));
 					row.Cells.Add(cell);
 					
-					cell = new Cell(Convert.ToString(ht2["RecordTile"]));
+					cell = new Cell(Convert.ToString(recordHash["RecordTile"]));
 					row.Cells.Add(cell);
 					
-					cell = new Cell(Convert.ToString(ht2["RecordContent"]));
+					cell = new Cell(Convert.ToString(recordHash["RecordContent"]));
 					row.Cells.Add(cell);
 					
 					// Cells are added in column order, so the fourth column, "收录日期", shows the
 					// "FastPhoto" value.
-					cell = new Cell(Convert.ToString(ht2["FastPhoto"]));
+					cell = new Cell(Convert.ToString(recordHash["FastPhoto"]));
 					row.Cells.Add(cell);
 	                
 					row.Alignment = RowAlignment.Center;
