@@ -92,19 +92,19 @@ namespace JSeoHelper.WinForm
 
 		private void InitTable()
 		{
-			XPTable.Models.TextColumn baidu_col1 = new XPTable.Models.TextColumn("收录网址", 180);
-			TableUtil.SetColumnStyle(baidu_col1, false, false);
+			XPTable.Models.TextColumn urlColumn = new XPTable.Models.TextColumn("收录网址", 180);
+			TableUtil.SetColumnStyle(urlColumn, false, false);
 
-			XPTable.Models.TextColumn baidu_col2 = new XPTable.Models.TextColumn("标题", 180);
-			TableUtil.SetColumnStyle(baidu_col2, false, false);
+			XPTable.Models.TextColumn titleColumn = new XPTable.Models.TextColumn("标题", 180);
+			TableUtil.SetColumnStyle(titleColumn, false, false);
 
-			XPTable.Models.TextColumn baidu_col3 = new XPTable.Models.TextColumn("内容", 250);
-			TableUtil.SetColumnStyle(baidu_col3, false, false);
+			XPTable.Models.TextColumn contentColumn = new XPTable.Models.TextColumn("内容", 250);
+			TableUtil.SetColumnStyle(contentColumn, false, false);
 
-			XPTable.Models.TextColumn baidu_col4 = new XPTable.Models.TextColumn("收录日期", 120);
-			TableUtil.SetColumnStyle(baidu_col4, false, false);
+			XPTable.Models.TextColumn dateColumn = new XPTable.Models.TextColumn("收录日期", 120);
+			TableUtil.SetColumnStyle(dateColumn, false, false);
 
-			this.table.ColumnModel = new XPTable.Models.ColumnModel(new XPTable.Models.Column[] { baidu_col1, baidu_col2, baidu_col3, baidu_col4 });
+			this.table.ColumnModel = new XPTable.Models.ColumnModel(new XPTable.Models.Column[] { urlColumn, titleColumn, contentColumn, dateColumn });
 			this.tableModel = new XPTable.Models.TableModel();
 			this.table.TableModel = this.tableModel;
 			TableUtil.SetTableStyle(this.table, 18, false);
