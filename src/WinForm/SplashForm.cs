@@ -42,12 +42,12 @@ namespace JSeoHelper.WinForm
             this.pictureBox1.Location = new Point(0, 0);
             this.pictureBox1.Margin = new Padding(0);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0xe5, 0x40);
+            this.pictureBox1.Size = new Size(229, 64);
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0xe5, 0x40);
+            base.ClientSize = new Size(229, 64);
             base.Controls.Add(this.pictureBox1);
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "SplashForm";
