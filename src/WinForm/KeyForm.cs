@@ -1774,7 +1774,7 @@ namespace JSeoHelper.WinForm {
 
 			// The file name comes from DateUtil.GetDate(). Nothing is shown when the export
 			// returns false.
-			string saveFileName  = (DateUtil.GetDate());
+			string saveFileName  = DateUtil.GetDate();
 			bool exportSuccess   = excel.ExportKeyRankExcel2003(saveFileName,keyList,urlValue,keyRankBeginPage,keyRankEndPage);
 
 			if(exportSuccess) { 
