@@ -98,7 +98,7 @@ namespace JSeoHelper
 
             //其它面板与百度数据面板一样的位置
             baiduPanel.Location = new Point(0, (int)Math.Round(22 * scale.Height));
-            // All four panels share one position; SetSelBackgroundImage keeps exactly one of them
+            // All four panels share one position; SelectPanel keeps exactly one of them
             // visible.
             googlePanel.Location = baiduPanel.Location;
             rankPanel.Location = baiduPanel.Location;
@@ -256,13 +256,13 @@ namespace JSeoHelper
             }
 
             // Selecting the Baidu tab also starts the first data refresh for the current site.
-            SetSelBackgroundImage("baidu");//显示第一个选中的百度
+            SelectPanel("baidu");//显示第一个选中的百度
 
             //倒计时
             timerRefreshData.Interval = refreshTime * 60 * 1000;//刷新时间
             timerRefreshData.Enabled = true;
 
-            // SetSelBackgroundImage returns at once when there is no site, so the panels it would
+            // SelectPanel returns at once when there is no site, so the panels it would
             // have set are hidden here instead.
             if (this.labelSiteName.Text.Equals("无站点"))
             {
@@ -308,7 +308,7 @@ namespace JSeoHelper
         /// <summary>
         /// 设置选中状态的按钮
         /// </summary>
-        private void SetSelBackgroundImage(String flag)
+        private void SelectPanel(String panel)
         {
 
             // No site means nothing to show or fetch, so no fonts change and no thread starts.
@@ -318,7 +318,7 @@ namespace JSeoHelper
             }
 
             //百度按钮选中状态
-            if ("baidu".Equals(flag))
+            if ("baidu".Equals(panel))
             {
                 // Charset 134 matches the designer's fonts for these tab labels. The bold one
                 // marks the selected tab.
@@ -341,7 +341,7 @@ namespace JSeoHelper
             }
 
             //谷歌按钮选中状态
-            if ("google".Equals(flag))
+            if ("google".Equals(panel))
             {
                 labelBaidu.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 labelGoogle.Font = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
@@ -361,7 +361,7 @@ namespace JSeoHelper
             }
 
             //排名按扭选中状态
-            if ("rank".Equals(flag))
+            if ("rank".Equals(panel))
             {
                 labelBaidu.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 labelGoogle.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -381,7 +381,7 @@ namespace JSeoHelper
             }
 
             //收录按钮选中状态
-            if ("record".Equals(flag))
+            if ("record".Equals(panel))
             {
                 labelBaidu.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 labelGoogle.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -401,7 +401,7 @@ namespace JSeoHelper
             }
 
             //反链按钮选中状态
-            if ("reverselink".Equals(flag))
+            if ("reverselink".Equals(panel))
             {
                 labelBaidu.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 labelGoogle.Font = new Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -428,7 +428,7 @@ namespace JSeoHelper
         /// </summary>
         private void labelBaidu_Click(object sender, EventArgs e)
         {
-            SetSelBackgroundImage("baidu");
+            SelectPanel("baidu");
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace JSeoHelper
         /// </summary>
         private void labelGoogle_Click(object sender, EventArgs e)
         {
-            SetSelBackgroundImage("google");
+            SelectPanel("google");
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace JSeoHelper
         /// </summary>
         private void labelRank_Click(object sender, EventArgs e)
         {
-            SetSelBackgroundImage("rank");
+            SelectPanel("rank");
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace JSeoHelper
         /// </summary>
         private void labelRecord_Click(object sender, EventArgs e)
         {
-            SetSelBackgroundImage("record");
+            SelectPanel("record");
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace JSeoHelper
         /// </summary>
         private void labelReverseLink_Click(object sender, EventArgs e)
         {
-            SetSelBackgroundImage("reverselink");
+            SelectPanel("reverselink");
         }
 
         //拖动浮动窗口
