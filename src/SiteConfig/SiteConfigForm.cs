@@ -308,13 +308,13 @@ namespace JSeoHelper.SiteConfig
             siteInfo.Add("SiteName", siteName);
             siteInfo.Add("SiteUrl", siteUrl);
             MonitoringOperate mo = new MonitoringOperate();
-            Hashtable flag = mo.AddMonitoring(siteInfo);
+            Hashtable result = mo.AddMonitoring(siteInfo);
 
             // FlagCode "0" means the insert worked; only then is the row the store returned shown,
             // so the list carries the store's own ID.
-            if (Convert.ToString(flag["FlagCode"]).Equals("0"))
+            if (Convert.ToString(result["FlagCode"]).Equals("0"))
             {
-                ArrayList newMon = (ArrayList)flag["NewMonitoring"];
+                ArrayList newMon = (ArrayList)result["NewMonitoring"];
                 Hashtable mon = (Hashtable)newMon[0];
                 int itemIdx = this.siteListView.Items.Count;
                 this.siteListView.Items.Add(Convert.ToString(mon["SiteName"]));
@@ -360,7 +360,7 @@ namespace JSeoHelper.SiteConfig
         /// </summary>
         private bool IsExistSite(string siteName, string siteUrl)
         {
-            bool flag = false;
+            bool exists = false;
             for (int i = 0; i < this.siteListView.Items.Count; i++)
             {
                 string listSiteName = this.siteListView.Items[i].SubItems[0].Text;
@@ -369,12 +369,12 @@ namespace JSeoHelper.SiteConfig
                 // 重名判断
                 if (listSiteName.Equals(siteName) && listSiteUrl.Equals(siteUrl))
                 {
-                    flag = true;
+                    exists = true;
                     // No break, so the message shows once for each matching row.
                     GeneralUtil.ShowInformationMessage(this, "提示", "您要添加的站点已存在。");
                 }
             }
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace JSeoHelper.SiteConfig
         /// </summary>
         private bool IsRepeatSite(string id, string siteName, string siteUrl)
         {
-            bool flag = false;
+            bool repeated = false;
             for (int i = 0; i < this.siteListView.Items.Count; i++)
             {
                 string listSiteName = this.siteListView.Items[i].SubItems[0].Text;
@@ -394,12 +394,12 @@ namespace JSeoHelper.SiteConfig
                 {
                     if (!id.Equals(listId))
                     {
-                        flag = true;
+                        repeated = true;
                         GeneralUtil.ShowInformationMessage(this, "提示", "您编辑后的站点与之前的站点配置相冲突，操作被取消。");
                     }                    
                 }
             }
-            return flag;            
+            return repeated;            
         }
 
 
