@@ -179,8 +179,8 @@ namespace JSeoHelper
 
             //加载广告默认显示的内容
             Hashtable table = (Hashtable)adList[currentAdIndex];
-            labAdText.Text = Convert.ToString(table[("Text")]);
-            labAdUrl.Text = Convert.ToString(table[("Url")]);
+            labAdText.Text = Convert.ToString(table["Text"]);
+            labAdUrl.Text = Convert.ToString(table["Url"]);
             currentAdIndex++;
             // The ad rotation starts only after the first ad is shown. The interval is 6000 ms.
             softAdTimer.Enabled = true;
@@ -224,8 +224,8 @@ namespace JSeoHelper
                 currentAdIndex = 0;
             }
             Hashtable table = (Hashtable)adList[currentAdIndex];
-            labAdText.Text = Convert.ToString(table[("Text")]);
-            labAdUrl.Text = Convert.ToString(table[("Url")]);
+            labAdText.Text = Convert.ToString(table["Text"]);
+            labAdUrl.Text = Convert.ToString(table["Url"]);
             currentAdIndex++;
         }
 
