@@ -170,8 +170,8 @@ namespace JSeoHelper
         private void MoveForm()
         {
             this.Capture = false;
-            // Does what the system move loop of SC_MOVE + HTCAPTION did, which lets this borderless
-            // form be moved: the window follows the cursor while the left button stays down. It
+            // Lets this borderless form be moved as the system move loop of SC_MOVE + HTCAPTION
+            // would: the window follows the cursor while the left button stays down. It
             // goes through Windows Forms rather than user32.dll, which Mono lacks.
             Point start = Control.MousePosition;
             Point origin = this.Location;
