@@ -389,10 +389,10 @@ namespace JSeoHelper.Process
 			{
 				domain = domain.Substring(0, domain.Length-1);
 			}
-			string scheme = GeneralUtil.MatchString(@".*?://",domain);
-			if(!"".Equals(scheme))
+			string protocol = GeneralUtil.MatchString(@".*?://",domain);
+			if(!"".Equals(protocol))
 			{
-				domain = GeneralUtil.ReplaceString(scheme,domain,"");
+				domain = GeneralUtil.ReplaceString(protocol,domain,"");
 			}
 			if(domain.EndsWith("/"))
 			{

@@ -33,8 +33,6 @@ namespace JSeoHelper.Utils
 				string value = beforeNode.GetAttribute("Url");
 				beforeNode.SetAttribute("Url",value);
 				Console.WriteLine(value);
-				//读取子节点-1
-				XmlElement historyNode = (XmlElement)doc.SelectSingleNode("//KeyRanking//History");
 				//往根节点追加节点
 				XmlElement childAppendNode = doc.CreateElement("","History","");
 				childAppendNode.SetAttribute("Url","c12121");
